@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+
+namespace GLOBALS
+{
+    public class Rule_Details
+    {
+        public UInt16 Rule_ID;
+        public string Rule_Name;
+
+        /// <summary>
+        /// Defaults mark a rule whose ID and name were never filled in.
+        /// </summary>
+        public Rule_Details()
+        {
+            Rule_ID = 0;
+            Rule_Name = "Unknown Rule Name";
+        }
+    }
+    /// <summary>
+    /// Describes one readable parameter; Multiply and Offset give its scale and offset, e.g. a
+    /// multiply of 0.5 and an offset of -40 stated for the value.
+    /// </summary>
+    public class Parameter_Details_Object
+    {
+        public UInt16 Parameter_ID;
+        public UInt16 Parameter_Category;
+        public string Parameter_Name;
+        public double Multiply;
+        public double Offset;
+
+        public Parameter_Details_Object(UInt16 _Parameter_ID,
+            UInt16 _Parameter_Category,
+            string _Parameter_Name, double _mul, double _offset)
+        {
+            Parameter_ID = _Parameter_ID;
+            Parameter_Category = _Parameter_Category;
+            Parameter_Name = _Parameter_Name;
+            Multiply = _mul;
+            Offset = _offset;
+        }
+    }
+
+    /// <summary>
+    /// Holds bus speed, OBD, silent-mode and protocol-mask settings as single bytes, plus the
+    /// parameters read under this set.
+    /// </summary>
+    public class Parameters_Set_Details_Object
+    {
+        public UInt16 Set_ID;
+        public Byte Canbus_BaudRate;
+        public Byte Is_OBD_Unit;
+        public Byte Canbus_In_Silent_Mode;
+        public Byte OBD_Protocols_BitMask;
+        public Byte Regular_Protocols_BitMask;
+        public List<Parameter_Details_Object> Parameters_List;
+
+        public Parameters_Set_Details_Object(UInt16 _Set_ID,
+            Byte _Canbus_BaudRate,
+            Byte _Is_OBD_Unit,
+            Byte _Canbus_In_Silent_Mode,
+            Byte _OBD_Protocols_BitMask,
+            Byte _Regular_Protocols_BitMask,
+            List<Parameter_Details_Object> _Parameters_List)
+        {
+            Set_ID = _Set_ID;
+            Canbus_BaudRate = _Canbus_BaudRate;
+            Is_OBD_Unit = _Is_OBD_Unit;
+            Canbus_In_Silent_Mode = _Canbus_In_Silent_Mode;
+            OBD_Protocols_BitMask = _OBD_Protocols_BitMask;
+            Regular_Protocols_BitMask = _Regular_Protocols_BitMask;
+            // The list is stored by reference, not copied, so later changes by the caller show up
+            // in this set.
+            Parameters_List = _Parameters_List;
+
+        }
+    }
+
+    public class Car_Details_Object
+    {
+        public int Car_ID;
+        public int Car_Category_ID;
+        public string Car_Name;
+        /// <summary>
+        /// Shares the set object passed in; several cars may point at one instance.
+        /// </summary>
+        public Parameters_Set_Details_Object Car_Parameters_And_Settings;
+
+        public Car_Details_Object(int _Car_ID,
+            int _Car_Category_ID,
+            string _Car_Name,
+            Parameters_Set_Details_Object _Car_Parameters_And_Settings)
+        {
+            Car_ID = _Car_ID;
+            Car_Category_ID = _Car_Category_ID;
+            Car_Name = _Car_Name;
+            Car_Parameters_And_Settings = _Car_Parameters_And_Settings;
+        }
+
+    }
+    public class Category_Details_Object
+    {
+        public int Category_ID;
+        public string Category_Name;
+
+        public Category_Details_Object(int _Category_ID,
+            string _Category_Name)
+        {
+            Category_ID = _Category_ID;
+            Category_Name = _Category_Name;
+        }
+    }
+
+    /// <summary>
+    /// One command waiting to be sent to the device; Command_Data is kept as text.
+    /// </summary>
+    public class Command_To_Send_Object
+    {
+        public int Command_Type;
+        public string Command_Data;
+
+        public Command_To_Send_Object(int _Command_Type,string _Command_Data)
+        {
+            Command_Type = _Command_Type;
+            Command_Data = _Command_Data;
+        }
+    }
+
+}
