@@ -127,3 +127,27 @@ namespace GLOBALS
     }
 
 }
+
+namespace GLOBALS
+{
+    /// <summary>
+    /// Values shared by the whole program: the device ID every queued command carries, and the
+    /// kinds of command the form queues. Each kind equals its partner in COMMAND_TYPE_ENUM.
+    /// </summary>
+    static class global
+    {
+        public static byte Device_ID;
+
+        public enum Command_To_Send_Enum
+        {
+            GET_VERSION = 1,
+            TASK_15_COMMAND_1, TASK_15_COMMAND_2, TASK_15_COMMAND_3, TASK_15_COMMAND_4, TASK_15_COMMAND_5,
+            TASK_15_COMMAND_6, TASK_15_COMMAND_7, TASK_15_COMMAND_8, TASK_15_COMMAND_9, TASK_15_COMMAND_11,
+            TASK_15_COMMAND_14, TASK_15_COMMAND_15, TASK_15_COMMAND_16,
+            GET_VIN_NUMBER, GET_DRIVERID, GET_EXIST_FAULT_CODES, RESET_EXIST_FAULT_CODES, RESET_DTCS_FROM_CAR,
+            GET_CAN_ENGINE_CAR_TYPE, DO_RESET, GET_CURRENT_SENSOR_VALUES, DISABLE_STARLINK, ENABLE_STARLINK,
+            SCAN_FMS_PARAMETERS, CAN_IDX, CAN_MSGX, TESTMINUS, START_DASHBOARD,
+            SET_ODOMETER, GET_ODOMETER, SET_TOTAL_TIME, GET_TOTAL_TIME, SET_TOTAL_FUEL, GET_TOTAL_FUEL
+        }
+    }
+}

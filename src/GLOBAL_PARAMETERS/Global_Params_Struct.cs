@@ -264,6 +264,43 @@ namespace GLOBAL_PARAMETERS
         }
 
         /// <summary>
+        /// The 49-byte block that Update_Params_Values reads, at the same offsets. Car_Type_ID is
+        /// sent in a command of its own.
+        /// </summary>
+        public List<Byte> Get_Params_As_Binary_List()
+        {
+            List<Byte> Result = new List<Byte>() {
+                (Byte)(Configuration_ID >> 8), (Byte)Configuration_ID,
+                (Byte)(Message_Max_Size >> 8), (Byte)Message_Max_Size,
+                Debounce_Time_For_Ignition_On, Debounce_Time_For_Ignition_Off,
+                Canbus_1_Baud_Rate, Process_Canbus_When_Ignition_Off,
+                Send_Parameters_In_Trip_End, Send_Histograms_In_Trip_End, Send_Data_Binary,
+                Canbus_1_In_Silent_Mode, Canbus_2_In_Silent_Mode, OBD_Unit,
+                OBD_Protocols_BitMask, Regular_Protocols_BitMask,
+                Device_ID, Report_Params_When_Rule_Occures, Process_FMS_DTCs, Send_Odometer_Options,
+                Debounce_Cnt_Accept_DTC, Debounce_Cnt_Decline_DTC,
+                Report_Params_When_Fault_Code_Occures, EnableMinus, SendParamsOnIgnOffAndCanAlive };
+
+            for (int i = 0; i < 5; i++)
+            {
+                Result.Add((Byte)(DTC_To_Ignore_Array[i] >> 8));
+                Result.Add((Byte)DTC_To_Ignore_Array[i]);
+            }
+            Add_UInt32(Result, Current_Odometer);
+            Result.Add(Send_TotalTime_Options);
+            Add_UInt32(Result, Current_Time);
+            Result.Add(Send_TotalFuel_Options);
+            Add_UInt32(Result, Current_Fuel);
+            return Result;
+        }
+
+        private void Add_UInt32(List<Byte> Data_List, UInt32 Value)
+        {
+            for (int Shift = 24; Shift >= 0; Shift -= 8)
+                Data_List.Add((Byte)(Value >> Shift));
+        }
+
+        /// <summary>
         /// Builds the value most significant byte first, so bytes 0x12 0x34 give 0x1234. The result
         /// is 0 when the list is null or the range runs past the end, and more than 4 bytes would
         /// shift out the high bytes.

@@ -128,6 +128,29 @@ namespace HISTOGRAM_PARAMETER
             return StrHistogramResult;
         }
 
+        /// <summary>
+        /// ID, main parameter, start and end of range, total columns, time interval, then the
+        /// count of connected parameters and their IDs, all big-endian.
+        /// </summary>
+        public List<Byte> Get_Histogram_As_Binary_Array()
+        {
+            List<Byte> Result = new List<Byte>() {
+                (Byte)(Histogram_ID >> 8), (Byte)Histogram_ID,
+                (Byte)(Main_Parameter_ID >> 8), (Byte)Main_Parameter_ID,
+                (Byte)(Start_Range >> 24), (Byte)(Start_Range >> 16), (Byte)(Start_Range >> 8), (Byte)Start_Range,
+                (Byte)(End_Range >> 24), (Byte)(End_Range >> 16), (Byte)(End_Range >> 8), (Byte)End_Range,
+                Total_Columns,
+                (Byte)(Time_Interval >> 8), (Byte)Time_Interval,
+                (Byte)Connected_Parameters_List.Count };
+
+            for (int i = 0; i < Connected_Parameters_List.Count; i++)
+            {
+                Result.Add((Byte)(Connected_Parameters_List[i].Parameter_ID >> 8));
+                Result.Add((Byte)Connected_Parameters_List[i].Parameter_ID);
+            }
+            return Result;
+        }
+
         public String Get_Histogram_As_Binary_String()
         {
             String StrResult = "";

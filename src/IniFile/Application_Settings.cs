@@ -44,11 +44,11 @@ namespace IniFile
                     // number.
                     list.Add("[PARAM " + head.ToString() + "]");
                     list.Add("PARAMETER NAME=" + Params[i].Parameter_Name);
-                    ushort param3 = Params[i].Parameter_ID;
+                    ushort param_id = Params[i].Parameter_ID;
                     // IDs, filter mask and value, and flags are written in hex with no "0x"
                     // prefix. Load parses these same keys with base 16, so switching a key between
                     // hex and decimal must be done on both sides.
-                    list.Add("PARAMETER ID=" + param3.ToString("X"));
+                    list.Add("PARAMETER ID=" + param_id.ToString("X"));
                     uint param2 = Params[i].Header_ID;
                     list.Add("HEADER ID=" + param2.ToString("X"));
                     byte param1 = Params[i].Start_Bit;

@@ -53,3 +53,15 @@ namespace IniFile
         }
     }
 }
+
+namespace IniFile
+{
+    /// <summary>
+    /// The version file's info block (Blocks, CRC and HardwareID of a section). Numeric block keys
+    /// stay below it, and 0xFFFF is the end block.
+    /// </summary>
+    enum Block_ID_Type : ushort
+    {
+        NEW_BLOCK_TYPE_INFORMATION = 0xFFFE
+    }
+}

@@ -90,6 +90,26 @@ namespace PARAMETERS
         }
 
         /// <summary>
+        /// The 22-byte record the device stores, all fields big-endian: ID, header ID, start bit,
+        /// bit count, multiplying, divide, offset, filter mask, filter value, type, flags and
+        /// send interval.
+        /// </summary>
+        public Byte[] Get_Parameter_As_Binary_Array()
+        {
+            return new Byte[22] {
+                (Byte)(Parameter_ID >> 8), (Byte)Parameter_ID,
+                (Byte)(Header_ID >> 24), (Byte)(Header_ID >> 16), (Byte)(Header_ID >> 8), (Byte)Header_ID,
+                Start_Bit, Bit_Count,
+                (Byte)(Multiplying >> 8), (Byte)Multiplying,
+                (Byte)(Divide >> 8), (Byte)Divide,
+                (Byte)(Offset >> 8), (Byte)Offset,
+                (Byte)(Filter_Mask >> 8), (Byte)Filter_Mask,
+                (Byte)(Filter_Value >> 8), (Byte)Filter_Value,
+                Type, Parameter_Flags,
+                (Byte)(Send_Parameter_Time_Interval >> 8), (Byte)Send_Parameter_Time_Interval };
+        }
+
+        /// <summary>
         /// Every char holds exactly one byte value from 0 to 255, which lets the text encoder turn
         /// each char back into a byte.
         /// </summary>

@@ -145,6 +145,24 @@ namespace RULES
         }
 
         /// <summary>
+        /// ID, event on true, event on false and debounce time as big-endian UInt16, then the body
+        /// length N and the N body bytes of the compiled equation.
+        /// </summary>
+        public List<Byte> Get_Rule_As_Binary_Array()
+        {
+            List<Byte> Body = Get_Condition_As_Binary_Array() ?? new List<Byte>();
+            List<Byte> Result = new List<Byte>() {
+                (Byte)(Rule_ID >> 8), (Byte)Rule_ID,
+                (Byte)(Event_ID_When_Rule_Become_True >> 8), (Byte)Event_ID_When_Rule_Become_True,
+                (Byte)(Event_ID_When_Rule_Become_False >> 8), (Byte)Event_ID_When_Rule_Become_False,
+                (Byte)(Debounce_Time >> 8), (Byte)Debounce_Time,
+                (Byte)Body.Count };
+
+            Result.AddRange(Body);
+            return Result;
+        }
+
+        /// <summary>
         /// Reads the condition text as pairs of hex digits, so "0A1F" gives [0x0A, 0x1F]. Any bad
         /// pair returns null rather than a partial list.
         /// </summary>
