@@ -11,17 +11,10 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Net.Mail;
 using INCOMING_MESSAGE_PARSER;
-using SEND_MESSAGE;
 using PARAMETERS;
 using Microsoft.Win32;
-using Random_Interface;
-using Server1;
 using RULES;
-using CONSTANTS;
-using TCP_Server; 
 using HISTOGRAM_PARAMETER;
-using FORM_TYPE;
-using TCP_Client;
 
 
 
@@ -201,9 +194,7 @@ namespace CAN_Engine_Config
 
             foreach (DataGridViewRow Row in Parameters_Grid.Rows)
             {
-                // Get_Parameter_From_Row is called through a null variable, so it has to be static
-                // or an extension method.
-                Param = Param.Get_Parameter_From_Row(Row);
+                Param = new Parameter_Struct().Get_Parameter_From_Row(Row);
                 // The state string builds up as, for example, "Used By Periodic
                 // Report,Rules,Histograms".
                 Current_Parameter_State = "";
@@ -288,7 +279,7 @@ namespace CAN_Engine_Config
 
             foreach (DataGridViewRow Row in Rules_Grid.Rows)
             {
-                Rule = Rule.Get_Rule_From_Row(Row);
+                Rule = new Rule_Struct().Get_Rule_From_Row(Row);
                 if (Rule == null)
                 {
                     Color New_Color = Color.FromArgb(255, 192, 192);

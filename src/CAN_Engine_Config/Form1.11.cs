@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
-using CAN_DATA;
 using Microsoft.Win32;
 using System.Data.SqlClient;
 

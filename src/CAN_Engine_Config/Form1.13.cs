@@ -157,6 +157,42 @@ namespace CAN_Engine_Config
                Update_GUI_With_Constans();
         }
         //******************************************************************************
+        // The catalogue of parameters, parameter sets, cars and categories that the combos, the
+        // parameter grid and the name and ID lookups read: the plainest working one.
+        private void Update_Constant_Parameters_List()
+        {
+            Constants_Parameters_List = new List<GLOBALS.Parameter_Details_Object>() {
+                new GLOBALS.Parameter_Details_Object(1, 1, "Engine Speed", 1, 0),
+                new GLOBALS.Parameter_Details_Object(2, 1, "Vehicle Speed", 1, 0),
+                new GLOBALS.Parameter_Details_Object(184, 1, "Trip Fuel", 1, 0),
+                new GLOBALS.Parameter_Details_Object(1323, 2, "Wheel Based Speed", 1, 0),
+                new GLOBALS.Parameter_Details_Object(1447, 2, "Tachograph Speed", 1, 0),
+                new GLOBALS.Parameter_Details_Object(1708, 2, "Total Fuel Used", 1, 0),
+                new GLOBALS.Parameter_Details_Object(1807, 2, "Engine Revolutions", 1, 0) };
+        }
+
+        private void Update_Constant_Parameters_Sets_List()
+        {
+            Constants_Parameters_Sets_List = new List<GLOBALS.Parameters_Set_Details_Object>() {
+                new GLOBALS.Parameters_Set_Details_Object(1, 9, 1, 0, 0x0F, 0, Constants_Parameters_List.FindAll(Param => Param.Parameter_Category == 1)),
+                new GLOBALS.Parameters_Set_Details_Object(2, 5, 0, 1, 0, 0x03, Constants_Parameters_List.FindAll(Param => Param.Parameter_Category == 2)) };
+        }
+
+        private void Update_Constant_Cars_List()
+        {
+            Constants_Cars_List = new List<GLOBALS.Car_Details_Object>() {
+                new GLOBALS.Car_Details_Object(1, 1, "Sedan", Get_Settings_For_SetID(1)),
+                new GLOBALS.Car_Details_Object(2, 1, "Van", Get_Settings_For_SetID(1)),
+                new GLOBALS.Car_Details_Object(3, 2, "Truck", Get_Settings_For_SetID(2)) };
+        }
+
+        private void Update_Constant_Categories_List()
+        {
+            Constants_Categories_List = new List<GLOBALS.Category_Details_Object>() {
+                new GLOBALS.Category_Details_Object(1, "Light Vehicles"),
+                new GLOBALS.Category_Details_Object(2, "Trucks") };
+        }
+        //******************************************************************************
         private void Update_GUI_With_Constans() 
         {
             CarsCategoryComboBox.Items.Clear();

@@ -9,19 +9,6 @@ namespace CAN_Engine_Config
 {
     public partial class Form1 : Form
     {
-        private ComboBox Star_Link_Type_Combo;
-        private CheckBox Always_Add_Histogram_Event_CheckBox;
-        private OpenFileDialog Open_File_Dlg;
-        private Label Total_Histograms_Event_Count_Label;
-        private Panel Active_Histograms_Panel;
-        private Label Total_Fault_Codes_Count_Label;
-        private DataGridView Fault_Codes_Grid;
-        private DataGridView Rules_Events_Grid;
-        private CheckBox Always_Add_Rule_Event_CheckBox;
-        private Label Total_Rules_Event_Count_Label;
-
-        private List<Histogram_Object> Histograms_Objects_List;
-
         // Refresh The RULES Events File - RULES File Must End In .log Or .txt
         private void Refresh_RulesEvents_File()
         {

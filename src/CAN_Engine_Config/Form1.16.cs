@@ -9,10 +9,8 @@ namespace CAN_Engine_Config
     using System.Windows.Forms;
     using CAN_Engine_Processor;
     using ENET3_Manage;
-    using EVENTS;
     using GLOBALS;
     using GLOBAL_PARAMETERS;
-    using HO_RULES;
     using INCOMING_MESSAGE_PARSER;
     using MESSAGE_BUILDER;
     using PARAMETERS;

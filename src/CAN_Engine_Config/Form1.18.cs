@@ -13,8 +13,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using ENET3_Manage;
 using System.IO.Ports;
-using AxAcroPDFLib;
-using AcroPDFLib;
 using System.Runtime.ExceptionServices;
 namespace CAN_Engine_Config
 {
@@ -443,7 +441,7 @@ namespace CAN_Engine_Config
             try
             {
                 bool flag = true;
-                IEnumerator enumerator = Rules_Events_Grid.Rows.GetEnumerator();
+                IEnumerator enumerator = ((IEnumerable)Rules_Events_Grid.Rows).GetEnumerator();
                 try
                 {
                     while (enumerator.MoveNext())
@@ -489,7 +487,7 @@ namespace CAN_Engine_Config
             if (Rules_Events_Grid.Rows.Count > 0)
             {
                 double sum = 0.0;
-                IEnumerator enumerator = Rules_Events_Grid.Rows.GetEnumerator();
+                IEnumerator enumerator = ((IEnumerable)Rules_Events_Grid.Rows).GetEnumerator();
                 try
                 {
                     while (enumerator.MoveNext())
@@ -689,7 +687,7 @@ namespace CAN_Engine_Config
                 {
                     // This call runs before base disposal, and the finally still frees the form if
                     // it throws.
-                    this.hue();
+                    this.DisposeComponents();
                 }
                 finally
                 {

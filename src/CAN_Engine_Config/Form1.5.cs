@@ -8,11 +8,8 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using GLOBALS;
 using ENET3_Manage;
-using CRC;
 using RULES;
 using PARAMETERS;
-using HISTOGRAMS;
-using VERSION;
 
 
 

@@ -332,6 +332,7 @@ namespace CAN_Engine_Config
             // The lists and settings objects are created here, after the control setup above.
             // Handlers that touch them must not run before this point.
             ENET3 = new Enet3_Manager();                                // create enet3 protocol handler
+            Message_Builder = new MESSAGE_BUILDER.Message_Builder_Class();
 
             Params_List = new List<Parameter_Struct>();
             Current_Category_Parameters_List = new List<Parameter_Struct>();

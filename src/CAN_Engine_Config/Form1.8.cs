@@ -8,7 +8,6 @@ using PARAMETERS;
 using RULES;
 using CAN_Engine_Processor;
 using HISTOGRAM_PARAMETER;
-using UTILITIES;
 using ENET3_Manage;
 using INCOMING_MESSAGE_PARSER;
 
@@ -16,30 +15,6 @@ namespace CAN_Engine_Config
 {
     public partial class Form1 : Form
     {
-        private SerialPort PortConection;
-        private System.Windows.Forms.ToolStripStatusLabel Status_Label;
-        private ComboBox Star_Link_Type_Combo;
-        private ToolStripStatusLabel Version_Status_Label;
-        private Enet3_Manager ENET3 = new Enet3_Manager();
-        private List<Parameter_Struct> Current_Category_Parameters_List;
-        private int Send_Command_Timeout_Timer = 0;
-        bool TestDiagnosticsFlag = false;
-        private int Send_Command_Total_Retries = 0;
-        private List<List<byte>> Recieved_Messages_List = new List<List<byte>>();
-        private string MicroType;
-        private PictureBox OBD_Communication_Pic;
-        private PictureBox J1708_Communication_Pic;
-        private PictureBox Cnbus_Communication_Pic;
-        private PictureBox OBD_KLINE_Pic;
-        private PictureBox OBD_CANBUS_Pic;
-        private PictureBox Errors_Pic;
-        private Label Ignition_State_Result;
-        private Label lblAnalogIgnition;
-        private Label lblGpsIgnition;
-        private NumericUpDown nudTotalEngineFuel;
-        private NumericUpDown nudTotalEngineTime;
-        private PictureBox MINUS_DETECTION_Pic;
-
 
         private Process_Message_Result Process_Recieved_TotalTime_Message(List<byte> Data_List)
         {
@@ -756,6 +731,47 @@ namespace CAN_Engine_Config
                 }
             }
             return new Process_Message_Result(Dont_Continue_Message_Handling);
+        }
+
+        /// <summary>
+        /// The tacho driver ID reply (423): its bytes are the ID as text.
+        /// </summary>
+        private Process_Message_Result Process_Recieved_DriverID_Message(List<byte> Data_List, [MarshalAs(UnmanagedType.U1)] bool User_Request)
+        {
+            Message_Parser_Class Message_Parser = new Message_Parser_Class();
+
+            if (Message_Parser.Check_If_Message_Is_Match(423, Data_List, Star_Link_Type_Combo.SelectedIndex == 1 ? true : false))
+            {
+                ENET3.Send_ACK_Or_NCK(PortConection, true);
+
+                if (Message_Parser.Try_To_Parse_Message(Data_List, true, Star_Link_Type_Combo.SelectedIndex == 1 ? true : false))
+                {
+                    if (User_Request == true)
+                    {
+                        Reset_Communication_Variabels();
+                        Set_Button_States(false);
+                    }
+
+                    MessageBox.Show("Driver ID : " + System.Text.Encoding.ASCII.GetString(Message_Parser.Binary_Result_List.ToArray()), "Simple eData Msg", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return new Process_Message_Result(GOT_DATA, "", MessageBoxIcon.Information);
+                }
+            }
+            return new Process_Message_Result(Dont_Continue_Message_Handling);
+        }
+
+        private void Get_VIN_Number_Button_Click(object sender, EventArgs e)
+        {
+            Reset_Communication_Variabels();
+            ResetTests();
+            Message_Builder.Fill_Commands_List_With_Get_VIN_Number_From_Device_Command_To_Send(Commands_List);
+            if (Commands_List != null && Commands_List.Count > 0)
+            {
+                Set_Button_States(true);
+            }
+            else
+            {
+                MessageBox.Show("The command cannot be sent due to an error in its definition.", "Simple eData Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private Process_Message_Result Process_Recieved_ScanResult_Message(List<byte> Data_List, [MarshalAs(UnmanagedType.U1)] bool User_Request)

@@ -7,8 +7,6 @@ namespace CAN_Engine_Config
 {
     public partial class Form1 : Form
     {
-        private IContainer components;
-
         /// <summary>
         /// This Timer resolves to System.Windows.Forms.Timer, so its Tick handler runs on the UI
         /// thread and can touch controls directly. A long-running handler blocks the form while it
@@ -411,6 +409,11 @@ namespace CAN_Engine_Config
         private List<byte> Histograms_Last_Values_Data_List;
 
         private Message_Builder_Class Message_Builder;
+
+        // Results the reply handlers return: go on (already ACKed), show the error, not this reply.
+        private const byte GOT_DATA = 1;
+        private const byte COMM_ERROR = 3;
+        private const byte Dont_Continue_Message_Handling = 5;
 
         private List<Histogram_Object> Histograms_Objects_List;
 

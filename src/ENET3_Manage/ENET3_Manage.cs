@@ -25,6 +25,11 @@ namespace ENET3_Manage
             Icon_To_Show_On_Result_MessageBox = _Icon_To_Show_On_Result_MessageBox;
         }
 
+        public Process_Message_Result(byte _Message_Result) : this()
+        {
+            Message_Result = _Message_Result;
+        }
+
         public Process_Message_Result()
         {
             Message_Result = 0;
@@ -33,6 +38,19 @@ namespace ENET3_Manage
         }
     }
 
+
+    /// <summary>
+    /// What the form does with a handled reply: 0 ACK and go on, 1 go on (already ACKed), 2 ACK
+    /// and show the error, 3 show the error, 4 not this reply.
+    /// </summary>
+    enum RESULT_TYPE_Enum
+    {
+        RESULT_ENUM_BINARY_DATA_PROCCED,
+        RESULT_ENUM_SPECIAL_TEXT,
+        RESULT_ENUM_ERROR_WITH_TEXT,
+        RESULT_ENUM_ERROR_NCK,
+        RESULT_ENUM_WRONG_TYPE
+    }
 
     /// <summary>
     /// Frames outgoing commands and rebuilds incoming frames byte by byte. Total_Bytes_Send_Cnt

@@ -151,3 +151,69 @@ namespace GLOBALS
         }
     }
 }
+
+namespace GLOBALS
+{
+    /// <summary>
+    /// The kinds of queued command that the form's dispatcher tells apart; each equals its
+    /// partner in global.Command_To_Send_Enum, the kind the builder gives the command.
+    /// </summary>
+    enum COMMAND_TYPE_ENUM
+    {
+        COMAND_ENUM_GET_VERSION_INFO = global.Command_To_Send_Enum.GET_VERSION,
+        COMAND_ENUM_SET_CAN_ENGINE_PARAM = global.Command_To_Send_Enum.TASK_15_COMMAND_1,
+        COMAND_ENUM_SET_CAN_ENGINE_EVENTS = global.Command_To_Send_Enum.TASK_15_COMMAND_2,
+        COMAND_ENUM_SET_CAN_ENGINE_OUTPUTS = global.Command_To_Send_Enum.TASK_15_COMMAND_3,
+        COMAND_ENUM_SET_GENERAL_PARAMETERS = global.Command_To_Send_Enum.TASK_15_COMMAND_4,
+        COMAND_ENUM_SET_CAR_TYPE = global.Command_To_Send_Enum.TASK_15_COMMAND_5,
+        COMAND_ENUM_GET_CAN_ENGINE_PARAM = global.Command_To_Send_Enum.TASK_15_COMMAND_6,
+        COMAND_ENUM_GET_CAN_ENGINE_EVENTS = global.Command_To_Send_Enum.TASK_15_COMMAND_7,
+        COMAND_ENUM_GET_CAN_ENGINE_OUTPUTS = global.Command_To_Send_Enum.TASK_15_COMMAND_8,
+        COMAND_ENUM_GET_GENERAL_PARAMETERS = global.Command_To_Send_Enum.TASK_15_COMMAND_9,
+        COMAND_ENUM_GET_DIAGNOSTIC_COMMAND = global.Command_To_Send_Enum.TASK_15_COMMAND_11,
+        COMAND_ENUM_GET_VIN_COMMAND = global.Command_To_Send_Enum.GET_VIN_NUMBER,
+        COMAND_ENUM_DRIVER_ID_COMMAND = global.Command_To_Send_Enum.GET_DRIVERID,
+        COMAND_ENUM_GET_FAULT_CODES_PAGE = global.Command_To_Send_Enum.GET_EXIST_FAULT_CODES,
+        COMAND_ENUM_DIAGNOSTICS_RESET = global.Command_To_Send_Enum.RESET_EXIST_FAULT_CODES,
+        COMAND_ENUM_DIAGNOSTICS_RESET_ALL = global.Command_To_Send_Enum.RESET_DTCS_FROM_CAR,
+        COMAND_ENUM_READ_CAR_TYPE = global.Command_To_Send_Enum.GET_CAN_ENGINE_CAR_TYPE,
+        COMAND_ENUM_RESET_TO_DEFAULT = global.Command_To_Send_Enum.DO_RESET,
+        COMAND_ENUM_REQUEST_CURRENT_VALUES = global.Command_To_Send_Enum.GET_CURRENT_SENSOR_VALUES,
+        COMAND_ENUM_STAR_LINK_DISABLE = global.Command_To_Send_Enum.DISABLE_STARLINK,
+        COMAND_ENUM_STAR_LINK_SET = global.Command_To_Send_Enum.ENABLE_STARLINK,
+        COMAND_ENUM_FULL_SCAN_SERVER_NAME = global.Command_To_Send_Enum.SCAN_FMS_PARAMETERS,
+        COMAND_ENUM_CANIDX_NAME = global.Command_To_Send_Enum.CAN_IDX,
+        COMAND_ENUM_MSGX_NAME = global.Command_To_Send_Enum.CAN_MSGX,
+        COMAND_ENUM_TEST_MINUS = global.Command_To_Send_Enum.TESTMINUS,
+        COMAND_ENUM_Update_Dashboard = global.Command_To_Send_Enum.START_DASHBOARD,
+        COMAND_ENUM_SET_ODOMETER = global.Command_To_Send_Enum.SET_ODOMETER,
+        COMAND_ENUM_GET_ODOMETER = global.Command_To_Send_Enum.GET_ODOMETER,
+        COMAND_ENUM_SET_TOTAL_TIME = global.Command_To_Send_Enum.SET_TOTAL_TIME,
+        COMAND_ENUM_GET_TOTAL_TIME = global.Command_To_Send_Enum.GET_TOTAL_TIME,
+        COMAND_ENUM_SET_TOTAL_FUEL = global.Command_To_Send_Enum.SET_TOTAL_FUEL,
+        COMAND_ENUM_GET_TOTAL_FUEL = global.Command_To_Send_Enum.GET_TOTAL_FUEL,
+        COMAND_ENUM_SET_DTC_TO_IGNORE = 100,
+        COMAND_ENUM_SET_DASHBOARD_PARAMETERS,
+        COMAND_ENUM_SET_DRIVER_ID_LIST
+    }
+
+    /// <summary>
+    /// Types of the unit's answers that are matched by name.
+    /// </summary>
+    enum RESPONSE_TYPE_ENUM
+    {
+        RESPONSE_TYPE_GET_ODOMETER = 318,
+        RESPONSE_TYPE_RULE_EVENT_OCCUR = 404
+    }
+
+    enum Version_Upgrade_Protocol_Constants
+    {
+        Version_Upgrade_Block_First_Units = IniFile.Block_ID_Type.NEW_BLOCK_TYPE_INFORMATION,
+        Version_Upgrade_Block_End = 0xFFFF
+    }
+
+    // The indices of "On - Update New Value" in the odometer, engine time and fuel combos.
+    enum SET_ODOMETER_VALUE_OPTIONS { SET_ODOMETER = 2 }
+    enum SET_TOTAL_TIME_VALUE_OPTIONS { SET_TOTAL_TIME = 1 }
+    enum SET_TOTAL_FUEL_VALUE_OPTIONS { SET_TOTAL_FUEL = 1 }
+}

@@ -65,3 +65,15 @@ namespace IniFile
         NEW_BLOCK_TYPE_INFORMATION = 0xFFFE
     }
 }
+
+namespace IniFile
+{
+    /// <summary>
+    /// The unit's block request '{', block ID high, low, '}': its size, and where the ID starts.
+    /// </summary>
+    enum Version_Upgrade_Protocol_Responses
+    {
+        Version_Upgrade_Byte_Block_Result = 1,
+        Version_Upgrade_Total_Response_Size = 4
+    }
+}

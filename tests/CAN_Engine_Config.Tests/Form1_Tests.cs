@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CAN_Engine_Config.Tests
+{
+    /// <summary>
+    /// Form1 created and shown as the program does it (its Load event fills the catalogue), then
+    /// driven through its own controls and handlers.
+    /// </summary>
+    public class Form1_Tests : IDisposable
+    {
+        protected readonly Form1 Form = new Form1();
+
+        public Form1_Tests()
+        {
+            Form.Show();
+        }
+
+        public void Dispose()
+        {
+            Form.Dispose();
+        }
+
+        protected T Field<T>(string Name)
+        {
+            return (T)typeof(Form1).GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        protected object Call(string Name, params object[] Arguments)
+        {
+            return typeof(Form1).GetMethod(Name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, Arguments);
+        }
+
+        private const string Sample_Equation = "(((((0 + 1 + 2) - (3 / 4)) * ((5 > 6) < (7 >= 8))) <= ((9 = 10) != (11 -- 12))) or (13 and $TimeOf(14 + $Count(15))))";
+        private const string Sample_Binary = "0C020A020302020201030F000F010F0204020F030F04090207020F050F0608020F070F08060205020F090F0A0B020F0B0F0C0D020F0D1601020F0E170F0F";
+
+        [Fact]
+        public void Rules_Editor_Compiles_The_Sample_Equation_And_Decodes_It_Back()
+        {
+            Call("Prepare_Rules", Sample_Equation);
+            Assert.Equal(Sample_Binary, Field<RichTextBox>("Rule_Resut_TextBox").Text);
+
+            List<byte> Binary = Enumerable.Range(0, Sample_Binary.Length / 2).Select(i => Convert.ToByte(Sample_Binary.Substring(i * 2, 2), 16)).ToList();
+            var Decoded = (CAN_Engine_Processor.CAN_Engine_Base_Object)Call("Get_Object_From_Binary_Data", Binary);
+            Assert.Equal(Sample_Equation, Decoded.Get_Display_Text());
+        }
+
+        [Fact]
+        public void Choosing_A_Category_And_Car_Lists_That_Cars_Parameters()
+        {
+            Field<ComboBox>("CarsCategoryComboBox").SelectedIndex = 1;
+            Field<ComboBox>("CarsTypesComboBox").SelectedIndex = 0;
+
+            var Names = Field<DataGridView>("Parameters_Grid").Rows.Cast<DataGridViewRow>().Where(Row => Row.Visible).Select(Row => (string)Row.Cells[0].Value).ToList();
+            Assert.Equal("Truck", Field<ComboBox>("CarsTypesComboBox").Text);
+            Assert.Equal(new[] { "Wheel Based Speed", "Tachograph Speed", "Total Fuel Used", "Engine Revolutions" }, Names.Take(4));
+            Assert.Equal(8, Names.Count);
+        }
+    }
+}
