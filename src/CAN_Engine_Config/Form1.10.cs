@@ -570,11 +570,10 @@ namespace CAN_Engine_Config
                             Rules_Grid[7, Rules_Grid.CurrentCell.RowIndex].Value = Rule_Releated_Parameters_TextBox.Text;
 
 
-                            // Parameters are recomputed before Update_Rules_List rebuilds
-                            // Rules_List, so the in-use check still sees the old rule references
-                            // at this point.
-                            Update_Params_List(true);
+                            // Rules_List is rebuilt before the parameters are recomputed, so
+                            // the in-use check sees the edited rule.
                             Update_Rules_List();
+                            Update_Params_List(true);
                             On_Rules_Grid_Click(null, null);
                         }
                     }

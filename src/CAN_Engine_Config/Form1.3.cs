@@ -700,6 +700,7 @@ namespace CAN_Engine_Config
 			this.Version_Id_Combo_Box.Size = new System.Drawing.Size(212, 21);
 			this.Version_Id_Combo_Box.TabIndex = 7;
 			this.Version_Id_Combo_Box.TabStop = false;
+			this.Version_Id_Combo_Box.SelectedIndexChanged += new System.EventHandler(this.Version_Id_Combo_Box_SelectedIndexChanged);
 			this.Open_Version_File_Button.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.Open_Version_File_Button.Location = new System.Drawing.Point(82, 31);
 			this.Open_Version_File_Button.Name = "Open_Version_File_Button";

@@ -361,7 +361,7 @@ namespace CAN_Engine_Config
                         Whole_Parameter_Configuration_List_Temp = null;
                         if (Raw_Data != null && Raw_Data != "")
                         {
-                            Split_Line = Raw_Data.Trim().Split(seperator);
+                            Split_Line = Raw_Data.Trim().TrimEnd('"').Split(seperator);
                             if (Split_Line != null && Split_Line.Length > 0)
                             {
                                 for (i = 0; i < Split_Line.Length; i++)
@@ -379,13 +379,12 @@ namespace CAN_Engine_Config
                                             Temp_List_16.Add((byte)First_Chars[(int)j]);
                                         }
 
-                                        for (j = 0; j < Temp_List_16.Count; j++)
+                                        for (j = 0; j < Temp_List_16.Count; )
                                         {
-                                            // j is advanced inside the index and again by the
-                                            // loop, so each pass reads two characters and makes
-                                            // one byte. For example, "1A2B" gives 0x1A, 0x2B. An
-                                            // odd length reads past the end and lands in the
-                                            // catch.
+                                            // j is advanced inside the index, once per character,
+                                            // so each pass reads two characters and makes one
+                                            // byte. For example, "1A2B" gives 0x1A, 0x2B. An odd
+                                            // length reads past the end and lands in the catch.
                                             Hex_Nible = (byte)HexToNibble(Temp_List_16[(int)(j++)]);
                                             Single_Byte_Data = (byte)(Hex_Nible << 4);
                                             Hex_Nible = (byte)HexToNibble(Temp_List_16[(int)(j++)]);
@@ -655,9 +654,9 @@ namespace CAN_Engine_Config
                                             Are_Parameters_Available_Exist = Split_Line[i + 2].ToString() == "1" ? true : Are_Parameters_Available_Exist;
 
                                         }
-                                        // Rule payloads from all "03" lines are joined into one
-                                        // stream in file order.
-                                        if (Trimmed_Line.Substring(0, 2) == "03")//Get Binary Data - Rules
+                                        // Rule payloads from all "03" and "04" lines are joined
+                                        // into one stream in file order.
+                                        if (Trimmed_Line.Substring(0, 2) == "03" || Trimmed_Line.Substring(0, 2) == "04")//Get Binary Data - Rules
                                         {
                                             Single_Byte_Data = 0;
                                             Temp_List_16 = new List<byte>();
@@ -679,9 +678,9 @@ namespace CAN_Engine_Config
                                             Are_Rules_Available_Exist = true;
 
                                         }
-                                        // Histogram payloads from all "05" lines are joined into
-                                        // one stream in file order.
-                                        if (Trimmed_Line.Substring(0, 2) == "05")//Get Binary Data - Histograms
+                                        // Histogram payloads from all "05" and "06" lines are
+                                        // joined into one stream in file order.
+                                        if (Trimmed_Line.Substring(0, 2) == "05" || Trimmed_Line.Substring(0, 2) == "06")//Get Binary Data - Histograms
                                         {
                                             Single_Byte_Data = 0;
                                             Temp_List_16 = new List<byte>();

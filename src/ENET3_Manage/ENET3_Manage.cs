@@ -116,6 +116,7 @@ namespace ENET3_Manage
 
                                         case 2:
                                             Module1.UI_Control_Timers_And_Buttons_State = Module1.UI_State.TIME_TO_PROCESS_INCOMING_DATA;
+                                            Module1.rx_led_on = 50;         // RX LED lit for 50 ticks
                                             return true;
 
                                         case 3: Do_Init(); return false;
@@ -131,6 +132,7 @@ namespace ENET3_Manage
 
                                         case 2:
                                             Module1.UI_Control_Timers_And_Buttons_State = Module1.UI_State.TIME_TO_PROCESS_INCOMING_DATA;
+                                            Module1.rx_led_on = 50;         // RX LED lit for 50 ticks
                                             return true;
 
                                         case 3: Do_Init(); return false;
@@ -276,6 +278,7 @@ namespace ENET3_Manage
 
                 Port_Connection.Write(Final_Array_To_Write, 0, Final_Array_To_Write.Length);
                 Module1.Max_Silence_Time_Before_Timeout_Timer = 5;
+                Module1.tx_led_on = 50;         // TX LED lit for 50 ticks
                 // The full framed length includes the escape bytes, because the echo returns
                 // exactly those bytes.
                 Total_Bytes_Send_Cnt = Final_Array_To_Write.Length;
@@ -370,6 +373,7 @@ namespace ENET3_Manage
             {
                 Port_Connection.Write(Data_Array, 0, Data_Array.Length);
                 Module1.Max_Silence_Time_Before_Timeout_Timer = 5;
+                Module1.tx_led_on = 50;         // TX LED lit for 50 ticks
                 // The echo of the raw upgrade block is discarded in the same way.
                 Total_Bytes_Send_Cnt = Data_Array.Length;
 
@@ -413,6 +417,7 @@ namespace ENET3_Manage
             {
                 Port_Connection.Write(Final_Array_To_Write, 0, Final_Array_To_Write.Length);
                 Module1.Max_Silence_Time_Before_Timeout_Timer = 5;
+                Module1.tx_led_on = 50;         // TX LED lit for 50 ticks
                 Total_Bytes_Send_Cnt = 5;
 
                 return true;
