@@ -28,7 +28,7 @@ namespace CAN_Engine_Config.Tests
             Form.Show();
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             Dialog_Timer.Dispose();
             Form.Dispose();
