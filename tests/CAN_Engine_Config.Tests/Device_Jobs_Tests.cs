@@ -133,8 +133,7 @@ namespace CAN_Engine_Config.Tests
 
             Run("Reset_Exist_Fault_Codes_Button_Click");
             Run("Get_Exist_Fault_Codes_Button_Click");
-            Assert.Equal(3, Field<DataGridView>("Fault_Codes_Grid").RowCount);
-            Assert.Single(Messages);
+            Assert.Equal("The are no fault codes in the device buffer.", Messages.Single());
         }
 
         [Fact]
