@@ -158,10 +158,10 @@ namespace CAN_Engine_Processor
     /// </summary>
     class CAN_Engine_Operator : CAN_Engine_Base_Object
     {
-        private CAN_Engine_Object_Type Type;
-        private String Token;
+        protected CAN_Engine_Object_Type Type;
+        protected String Token;
 
-        public CAN_Engine_Operator(CAN_Engine_Object_Type _Type, String _Token) : base(2)
+        public CAN_Engine_Operator(CAN_Engine_Object_Type _Type, String _Token, int NumberOfChildren = 2) : base(NumberOfChildren)
         {
             Type = _Type;
             Token = _Token;
@@ -197,21 +197,16 @@ namespace CAN_Engine_Processor
     /// A function of one child: binary is the type then the child's binary, with no count; text
     /// is the name and the child in parentheses (an operator child brings its own).
     /// </summary>
-    class CAN_Engine_Function : CAN_Engine_Base_Object
+    class CAN_Engine_Function : CAN_Engine_Operator
     {
-        private CAN_Engine_Object_Type Type;
-        private String Name;
-
-        public CAN_Engine_Function(CAN_Engine_Object_Type _Type, String _Name) : base(1)
+        public CAN_Engine_Function(CAN_Engine_Object_Type _Type, String _Name) : base(_Type, _Name, 1)
         {
-            Type = _Type;
-            Name = _Name;
         }
 
         public override String Get_Display_Text()
         {
             String Child_Text = Children.Count > 0 ? Children[0].Get_Display_Text() : "";
-            return Name + (Child_Text.StartsWith("(") ? Child_Text : "(" + Child_Text + ")");
+            return Token + (Child_Text.StartsWith("(") ? Child_Text : "(" + Child_Text + ")");
         }
 
         public override String Get_Binary_Data()
