@@ -34,34 +34,13 @@ namespace CAN_Engine_Config
                     PortConection.Close();
                 Communication_Timer.Stop();
                 Reset_Communication_Variabels();
+                // Unlocks what a transfer locked (the offline jobs); the lines below then disable
+                // the device jobs again.
+                Set_Button_States(false);
                 ConnectButton.Enabled = true;
                 ComComboBox.Enabled = true;
                 Star_Link_Type_Combo.Enabled = true;
                 DisconnectButton.Enabled = false;
-                // What the transfer locked (Set_Button_States(true)) and the offline jobs use.
-                Open_Version_File_Button.Enabled = true;
-                Version_Id_Combo_Box.Enabled = true;
-                CarsTypesComboBox.Enabled = true;
-                CarsCategoryComboBox.Enabled = true;
-                cbxSelectPages.Enabled = true;
-                Add_Rule_Button.Enabled = true;
-                Add_Minus_Rule_Button.Enabled = true;
-                Edit_Rule_Button.Enabled = true;
-                Remove_Rule_Button.Enabled = true;
-                Remoove_All_Rules_Button.Enabled = true;
-                Add_Histogram_Button.Enabled = true;
-                Edit_Histogram_Button.Enabled = true;
-                Remove_Histogram_Button.Enabled = true;
-                Remove_All_Histograms_Button.Enabled = true;
-                mainMenu.Enabled = true;
-                Clear_Rules_Events_History_Button.Enabled = true;
-                Save_Rules_Events_History_Button.Enabled = true;
-                Clear_Parameters_Events_History_Button.Enabled = true;
-                Save_Parameters_Events_History_Button.Enabled = true;
-                Clear_Histograms_Events_History_Button.Enabled = true;
-                Save_Histograms_Events_History_Button.Enabled = true;
-                Clear_Fault_Codes_History_Button.Enabled = true;
-                Save_Fault_Codes_History_Button.Enabled = true;
                 getTachoDriverIDToolStripMenuItem.Enabled = false;
                 btnStartTestAllParameters.Enabled = false;
                 btnStopTestAllParameters.Enabled = false;
