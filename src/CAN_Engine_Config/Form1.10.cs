@@ -463,21 +463,21 @@ namespace CAN_Engine_Config
                         }
                         else
                         {
-                            Rule_Resut_TextBox.Text = "There is a syntax error in the rule definition.";
+                            Rule_Resut_TextBox.Text = "Error - There is a syntax error in the rule definition.";
                             Rule_Resut_TextBox.ForeColor = Color.Red;
                             Rule_Releated_Parameters_TextBox.Text = "";
                         }
                     }
                     else
                     {
-                        Rule_Resut_TextBox.Text = "There is a syntax error in the rule definition.";
+                        Rule_Resut_TextBox.Text = "Error - There is a syntax error in the rule definition.";
                         Rule_Resut_TextBox.ForeColor = Color.Red;
                         Rule_Releated_Parameters_TextBox.Text = "";
                     }
                 }
                 else
                 {
-                    Rule_Resut_TextBox.Text = "There is a syntax error in the rule definition.";
+                    Rule_Resut_TextBox.Text = "Error - There is a syntax error in the rule definition.";
                     Rule_Resut_TextBox.ForeColor = Color.Red;
                     Rule_Releated_Parameters_TextBox.Text = "";
                 }

@@ -722,13 +722,15 @@ namespace CAN_Engine_Config
                             // combo, so k becomes the car's index there.
                             k++;
 
-                            if ((Constants_Cars_List[j].Car_ID == Car_Type_ID) && (Car_Cat_Index < CarsCategoryComboBox.Items.Count) && (k < CarsTypesComboBox.Items.Count))
+                            if ((Constants_Cars_List[j].Car_ID == Car_Type_ID) && (Car_Cat_Index < CarsCategoryComboBox.Items.Count))
                             {
                                 try
                                 {
                                     // The category must be set first, because its handler clears
                                     // and refills the car combo that k indexes.
                                     CarsCategoryComboBox.SelectedIndex = Car_Cat_Index;
+                                    if (k >= CarsTypesComboBox.Items.Count)
+                                        return false;
                                     CarsTypesComboBox.SelectedIndex = k;
 
                                     return true;

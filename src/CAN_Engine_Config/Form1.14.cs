@@ -221,6 +221,7 @@ namespace CAN_Engine_Config
                                     {
                                         // Default
                                         HistogramDetails Log_Histogram_Event = new HistogramDetails();
+                                        Log_Histogram_Event.Histogram_Report_Message_Type = Event;
 
                                         // Histogram ID
                                         ushort ID = (ushort)Get_Next_Data(Log_File_Data, Pos, 2); Log_Histogram_Event.Histogram_ID = ID; Pos += 2;
@@ -488,10 +489,7 @@ namespace CAN_Engine_Config
                                         Temp_Row.Cells[0].Value = SPN;
                                         Temp_Row.Cells[1].Value = Description;
                                         Temp_Row.Cells[2].Value = Action;
-                                        // The fault time column comes from
-                                        // Get_Time_In_Long_Format, not from Date_And_Time taken
-                                        // from the log line.
-                                        Temp_Row.Cells[3].Value = Get_Time_In_Long_Format();
+                                        Temp_Row.Cells[3].Value = Date_And_Time;
 
                                         // Move Active Row Position
                                         Fault_Codes_Grid.CurrentCell = Fault_Codes_Grid.Rows[Temp_Row.Index].Cells[0];

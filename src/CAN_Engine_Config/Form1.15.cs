@@ -161,6 +161,7 @@ namespace CAN_Engine_Config
 								while (i__8 < Res_Message_Data_List__1.Count)
 								{
 										Histogram__29 = new HistogramDetails();
+										Histogram__29.Histogram_Report_Message_Type = Type_Flag__9;
 
                                         Histogram__29.Histogram_ID = (ushort)(Get_Next_Data(Res_Message_Data_List__1, i__8, 2));
 										i__8 += 2;

@@ -569,6 +569,7 @@ namespace CAN_Engine_Config
 			this.rtbGlobalsServerCommand.Size = new System.Drawing.Size(1053, 26);
 			this.rtbGlobalsServerCommand.TabIndex = 81;
 			this.rtbGlobalsServerCommand.Text = "";
+			this.rtbGlobalsServerCommand.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.rtbGlobalsServerCommand_KeyPress);
 			this.groupBox13.Controls.Add(this.rtbChangeDeviceID);
 			this.groupBox13.Controls.Add(this.label51);
 			this.groupBox13.Controls.Add(this.nudToDeviceID);

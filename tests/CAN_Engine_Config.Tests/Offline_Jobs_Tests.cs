@@ -79,5 +79,55 @@ namespace CAN_Engine_Config.Tests
             Assert.Equal("([Engine Speed] > 3000)", Field<List<RULES.Rule_Struct>>("Rules_List").Single().Rule_Equation);
             Assert.Equal("Used By Rules", Field<DataGridView>("Parameters_Grid").Rows[0].Cells[3].Value);
         }
+
+        [Fact]
+        public void Rules_Editor_Refuses_A_Rule_With_A_Syntax_Error_On_Add_And_Edit()
+        {
+            Call("Add_Rule_Button_Click", null, EventArgs.Empty);
+            Field<RichTextBox>("Edit_Rule_TextBox").Text = "1 + 2 * 3";
+            Call("Add_Rule_Button_Click", null, EventArgs.Empty);
+            Assert.Equal(0, Field<DataGridView>("Rules_Grid").RowCount);
+
+            var Rule = new RULES.Rule_Struct { Rule_ID = 1, Rule_Name = "Idle", Debounce_Time = 10, Rule_Equation = "(1 + 2)", Rule_Binary_Data_As_Text = "01020F010F02" };
+            Call("Add_Rules_To_Grid", new List<RULES.Rule_Struct> { Rule });
+            Call("Edit_Rule_Button_Click", null, EventArgs.Empty);
+            Field<RichTextBox>("Edit_Rule_TextBox").Text = "1 + 2 * 3";
+            Call("Edit_Rule_Button_Click", null, EventArgs.Empty);
+
+            Assert.Equal("(1 + 2)", Field<DataGridView>("Rules_Grid").Rows[0].Cells[5].Value);
+            Assert.Equal(new[] { "Invalid Rule Could Not Be Added", "Invalid Rule Could Not Be Added" }, Messages);
+        }
+
+        [Fact]
+        public void Opening_A_Settings_File_Selects_Its_Car_From_Another_Category()
+        {
+            string File_Name = Path.Combine(Folder, "van.ini");
+            Field<ComboBox>("CarsTypesComboBox").SelectedIndex = 1;
+            Answer_File_Dialogs(File_Name);
+            Call("Save_As_Button_Click", null, EventArgs.Empty);
+            Field<ComboBox>("CarsCategoryComboBox").SelectedIndex = 1;
+
+            Answer_File_Dialogs(File_Name);
+            Call("Open_Settings_Button_Click", null, EventArgs.Empty);
+
+            Assert.Equal("Van", Field<ComboBox>("CarsTypesComboBox").Text);
+            Assert.Equal("Successfully Finish To Load Settings.", Messages.Last());
+        }
+
+        [Fact]
+        public void Events_Log_Read_And_Re_Read_Keeps_The_Line_Time_And_The_409_Title()
+        {
+            string File_Name = Path.Combine(Folder, "events.txt");
+            File.WriteAllText(File_Name, "2026-12-14 10:00:00\t,19,0,413,1,1,1,0,00012301\n2026-12-14 10:05:00\t,19,0,409,1,1,1,0,00000101010001000000050000000A\n");
+
+            Answer_File_Dialogs(File_Name);
+            Call("Open_Events_File", null, EventArgs.Empty);
+            Field<CheckBox>("Always_Add_Fault_Code_CheckBox").Checked ^= true;
+            Field<CheckBox>("Always_Add_Histogram_Event_CheckBox").Checked ^= true;
+
+            Assert.Equal("2026-12-14 10:00:00", Field<DataGridView>("Fault_Codes_Grid").Rows[0].Cells[3].Value);
+            Control Panel = Field<List<Histogram_Object>>("Histograms_Objects_List").Single();
+            Assert.EndsWith("2026-12-14 10:05:00 Ignition Off Report", Panel.Controls.Find("Histogram_Name_Label", true).Single().Text);
+        }
     }
 }
