@@ -5,9 +5,13 @@ Message_Builder_Class.cs, Message_Parser_Class.cs), so that the device jobs can 
 the unit. It keeps the settings, counters and fault list it is sent and answers from them;
 its own identity and readings are the plain values below.
 
-    python3 stubs/device_standin.py [/dev/ttyUSB<n>]
+    python3 stubs/device_standin.py [/dev/ttyUSB<n> [stuck]]
 
-links the pty as the given name (by default the first free /dev/ttyUSB<n>) and prints it.
+links the pty as the given name (by default the first free /dev/ttyUSB<n>) and prints it. With
+"stuck" after the port it starts as a unit stuck waiting to be upgraded (for Rescue Burn): it asks
+for the info block by itself, again each second until it is answered.
+While idle it reports rule events (404) and histogram values (408) from the rules and histograms
+it stores, some seconds after they are stored and again from time to time.
 Mono opens a pty only with stubs/pty_serial_shim.so preloaded (see README.md).
 """
 import os
@@ -15,6 +19,7 @@ import select
 import signal
 import sys
 import time
+import termios
 import tty
 
 VERSION = bytes([9, 70, 2, 1, 0xA0, 0x12, 0x34, 0x56, 0x78])   # SW 9.70, HW 2.01, Simple Privates, serial
@@ -29,6 +34,8 @@ PARAMETER_READING = 1500     # what every stored parameter reads when current va
 CAR_TYPE = 1
 LATER_SECONDS = 0.3          # unsolicited answers of scan / CAN IDX / MSGX come this much later
 BURN_SECONDS = 75            # the flash burn takes this long before the end block is asked for
+EVENTS_SECONDS = 3           # rule events and histogram values are reported this often while idle
+IDLE_SECONDS = 1             # the program is idle when it has sent nothing for this long
 
 # Global_Params_Struct's defaults, laid out as its 49-byte block.
 GLOBALS = bytes([0x03, 0xE9, 0x03, 0xE8, 10, 10, 9, 0, 1, 1, 0, 0, 0, 0, 0, 3, 19, 1, 0, 0, 3, 3, 1, 0, 1]
@@ -68,8 +75,9 @@ DELETES = {10: "params", 11: "rules", 12: "histograms"}
 
 
 class Unit:
-    def __init__(self, fd):
+    def __init__(self, fd, slave, stuck=False):
         self.fd = fd
+        self.slave = slave
         self.alt = False
         self.stored = {"params": [], "rules": [], "histograms": []}
         self.globals = GLOBALS
@@ -79,9 +87,14 @@ class Unit:
         self.pending = []        # frames of a multi-frame answer, sent one per tool ACK
         self.later = []          # (time, bytes) to send later
         self.buffer = None       # the frame being received, escaped
-        self.upgrade = None      # None, or the block being received in the upgrade protocol
+        self.upgrade = bytearray() if stuck else None   # the upgrade block being received, or None
         self.blocks = []
         self.last_byte = 0.0
+        self.stuck = stuck       # asks for the info block until it is answered
+        self.asked, self.asked_at = b"{\xff\xfe}", 0.0
+        self.next_report = None  # when rule events and histogram values are next reported
+        self.reported = 0.0
+        self.reports = 0
 
     def send(self, data):
         os.write(self.fd, data)
@@ -179,6 +192,8 @@ class Unit:
             if sub % 2:
                 self.stored[kind] = []
             self.stored[kind] += split_records(data, SIZES[kind])
+            if kind != "params":
+                self.next_report = time.time() + EVENTS_SECONDS
             return [self.special(True)]
         if sub in DELETES:
             self.stored[DELETES[sub]] = []
@@ -211,6 +226,7 @@ class Unit:
     # --- version upgrade: '{' id(2) count data checksum '}' blocks, asked for by '{' id(2) '}' ---
     def on_block(self):
         block, self.upgrade = bytes(self.upgrade), bytearray()
+        self.stuck = False
         good = (len(block) >= 6 and block[0] == 0x7B and block[-1] == 0x7D
                 and sum(block[1:-2]) & 0xFF == block[-2] and (len(block) - 6) % 256 == block[3])
         block_id = int.from_bytes(block[1:3], "big") if good else None
@@ -229,10 +245,34 @@ class Unit:
             self.upgrade = None
             self.later.append((time.time() + BURN_SECONDS, b"{\xff\xff}"))
 
+    # --- idle reports: 404 rule events and 408 histogram values, from what is stored ---------
+    def report(self, now):
+        self.reports += 1
+        rules = [r[0:4] + int(now).to_bytes(4, "big") + (self.reports & 0xFFFF).to_bytes(2, "big") for r in self.stored["rules"]]
+        histograms = [h[0:2] + h[12:13] + h[15:16 + 2 * h[15]]
+                      + (self.reports.to_bytes(4, "big") + PARAMETER_READING.to_bytes(4, "big") * h[15]) * h[12]
+                      for h in self.stored["histograms"]]
+        size = int.from_bytes(self.globals[2:4], "big")
+        frames = ((self.records_reply(404, rules, size) if rules else [])
+                  + (self.records_reply(408, histograms, size) if histograms else []))
+        if frames:
+            self.send(frames[0])
+            self.pending = frames[1:]
+            self.reported = now
+        self.next_report = now + EVENTS_SECONDS
+
     def tick(self):
         now = time.time()
         if self.upgrade and now - self.last_byte > 0.05:
             self.on_block()
+        if self.stuck and not self.upgrade and now - self.asked_at > 1:
+            termios.tcflush(self.slave, termios.TCIFLUSH)    # an ask that nobody read is replaced
+            self.send(self.asked)
+            self.asked_at = now
+        # reported only while the program answers the reports: a closed program is not written to
+        if (self.next_report and now >= self.next_report and now - self.last_byte > IDLE_SECONDS
+                and self.last_byte > self.reported and not self.pending and not self.later and self.upgrade is None):
+            self.report(now)
         for item in [item for item in self.later if item[0] <= now]:
             self.later.remove(item)
             self.send(item[1])
@@ -249,7 +289,7 @@ def main():
         os.remove(link)
     os.symlink(os.ttyname(slave), link)
     print(link, flush=True)
-    unit = Unit(master)
+    unit = Unit(master, slave, sys.argv[2:3] == ["stuck"])
     signal.signal(signal.SIGTERM, lambda *args: sys.exit(0))
     try:
         while True:

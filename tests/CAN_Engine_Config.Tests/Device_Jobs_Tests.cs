@@ -10,30 +10,30 @@ using Xunit;
 namespace CAN_Engine_Config.Tests
 {
     /// <summary>
-    /// The device jobs against the stand-in (stubs/device_standin.py), started afresh for each
-    /// test before the form lists the ports. The test process runs with stubs/pty_serial_shim.so
-    /// preloaded (see README.md).
+    /// The device stand-in (stubs/device_standin.py), started afresh for each test before the
+    /// form lists the ports, and chosen in the port combo. The test process runs with
+    /// stubs/pty_serial_shim.so preloaded (see README.md).
     /// </summary>
-    public class Device_Jobs_Tests : Form1_Test_Base
+    public abstract class Standin_Test_Base : Form1_Test_Base
     {
         private const string Port = "/dev/ttyUSB90";
-        private readonly Process Standin = Start_Standin();
+        protected readonly Process Standin;
 
-        private static Process Start_Standin()
+        // The derived constructors start the stand-in in their base call, before the form is made.
+        protected Standin_Test_Base(Process Started)
+        {
+            Standin = Started;
+            Field<ComboBox>("ComComboBox").SelectedItem = Port;
+        }
+
+        protected static Process Start_Standin(string Arguments)
         {
             string Folder = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(Folder, "stubs")))
                 Folder = Path.GetDirectoryName(Folder);
-            Process Started = Process.Start(new ProcessStartInfo("python3", Path.Combine(Folder, "stubs", "device_standin.py") + " " + Port) { UseShellExecute = false, RedirectStandardOutput = true });
+            Process Started = Process.Start(new ProcessStartInfo("python3", Path.Combine(Folder, "stubs", "device_standin.py") + " " + Port + Arguments) { UseShellExecute = false, RedirectStandardOutput = true });
             Started.StandardOutput.ReadLine();
             return Started;
-        }
-
-        public Device_Jobs_Tests()
-        {
-            Field<ComboBox>("ComComboBox").SelectedItem = Port;
-            Call("ConnectButton_Click", null, EventArgs.Empty);
-            Wait_Until(() => Messages.Contains("The device is connected"));
         }
 
         public override void Dispose()
@@ -53,6 +53,48 @@ namespace CAN_Engine_Config.Tests
                 Application.DoEvents();
                 Thread.Sleep(2);
             }
+        }
+
+        // Opens the README's sample version file, as the Settings/Version tab does.
+        protected void Open_Sample_Version_File()
+        {
+            string File_Name = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ini");
+            File.WriteAllText(File_Name, "[VERSION 1]\nBlocks=0002\nCRC=1234\nHardwareID=1\n0=00112233445566778899\n1=AABBCCDDEEFF\n");
+            Answer_File_Dialogs(File_Name);
+            Call("Open_Version_File_Button_Click", null, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>
+    /// A unit stuck waiting to be upgraded: the stand-in started with "stuck".
+    /// </summary>
+    public class Stuck_Unit_Tests : Standin_Test_Base
+    {
+        public Stuck_Unit_Tests() : base(Start_Standin(" stuck"))
+        {
+        }
+
+        [Fact]
+        public void Rescue_Burn_Of_A_Version_File_Reports_Success()
+        {
+            Open_Sample_Version_File();
+            Messages.Clear();
+            Call("btnRescueBurn_Click", null, EventArgs.Empty);
+            Wait_Until(() => Messages.Count > 0, 150);
+
+            Assert.Equal("The version was successfully upgraded in the device.", Messages.Single());
+        }
+    }
+
+    /// <summary>
+    /// The device jobs against the stand-in, connected first.
+    /// </summary>
+    public class Device_Jobs_Tests : Standin_Test_Base
+    {
+        public Device_Jobs_Tests() : base(Start_Standin(""))
+        {
+            Call("ConnectButton_Click", null, EventArgs.Empty);
+            Wait_Until(() => Messages.Contains("The device is connected"));
         }
 
         // Runs a handler, then the form until its command list is done.
@@ -113,6 +155,29 @@ namespace CAN_Engine_Config.Tests
         }
 
         [Fact]
+        public void Stored_Rules_And_Histograms_Are_Reported_While_Idle()
+        {
+            Call("Add_Rules_To_Grid", Enumerable.Range(1, 2).Select(Id => new RULES.Rule_Struct { Rule_ID = (ushort)Id, Rule_Name = "Rule " + Id, Event_ID_When_Rule_Become_True = (ushort)(0x100 + Id),
+                Event_ID_When_Rule_Become_False = (ushort)(0x200 + Id), Debounce_Time = 10, Rule_Equation = "(1 + 2)", Rule_Binary_Data_As_Text = "01020F010F02" }).ToList());
+            var Histogram = new HISTOGRAM_PARAMETER.Histogram_Parameter_Struct { Histogram_ID = 7, Main_Parameter_ID = 2, Start_Range = -40, End_Range = 210, Total_Columns = 3 };
+            Histogram.Connected_Parameters_List.Add(Histogram.Get_Related_Parameter_By_Parameter_ID(1, Field<List<PARAMETERS.Parameter_Struct>>("Current_Category_Parameters_List")));
+            Call("Update_Recieved_Histogram_From_Comm", Histogram);
+            Call("Update_Histograms_On_GUI");
+            Run("Send_All_Settings_To_Device_Button_Click");
+
+            DataGridView Events = Field<DataGridView>("Rules_Events_Grid");
+            Wait_Until(() => Events.RowCount == 2);
+            string Counter = (string)Events.Rows[0].Cells[4].Value;
+            Wait_Until(() => (string)Events.Rows[0].Cells[4].Value != Counter);
+
+            Assert.Equal(new[] { "Rule 1 101", "Rule 2 102" }, Events.Rows.Cast<DataGridViewRow>().Select(Row => Row.Cells[1].Value + " " + Row.Cells[2].Value));
+            Assert.Equal(int.Parse(Counter) + 1, int.Parse((string)Events.Rows[0].Cells[4].Value));
+            Histogram_Object Panel = Field<List<Histogram_Object>>("Histograms_Objects_List").Single();
+            Assert.Contains(Panel, Field<Panel>("Active_Histograms_Panel").Controls.Cast<Control>());
+            Assert.EndsWith("Periodic Report", Panel.Controls.Find("Histogram_Name_Label", true).Single().Text);
+        }
+
+        [Fact]
         public void Diagnostic_And_VIN_Open_Their_Dialogs()
         {
             Run("Get_Diagnostic_From_Device_Button_Click");
@@ -157,11 +222,7 @@ namespace CAN_Engine_Config.Tests
         [Fact]
         public void Burn_Of_A_Version_File_Reports_Success()
         {
-            string File_Name = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ini");
-            File.WriteAllText(File_Name, "[VERSION 1]\nBlocks=0002\nCRC=1234\nHardwareID=1\n0=00112233445566778899\n1=AABBCCDDEEFF\n");
-            Answer_File_Dialogs(File_Name);
-            Call("Open_Version_File_Button_Click", null, EventArgs.Empty);
-
+            Open_Sample_Version_File();
             Messages.Clear();
             Call("Start_Burn_Button_Click", null, EventArgs.Empty);
             // The program counts a burn shorter than its 3500 timer ticks as "not upgraded".
