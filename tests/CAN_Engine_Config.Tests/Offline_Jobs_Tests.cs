@@ -53,6 +53,33 @@ namespace CAN_Engine_Config.Tests
             Assert.Equal(Expected_Histograms, string.Join("|", Field<List<Histogram_Parameter_Struct>>("Histograms_List").Select(Histogram => Histogram.Get_Histogram_As_Text_String())));
         }
 
+        // Incoming server messages as pasted into the Server Commands tab, each converted by its
+        // Convert button: vehicle (416), parameters (401), rules in two parts (402), globals (410).
+        [Fact]
+        public void Server_Messages_Convert_Into_The_Settings()
+        {
+            Field<ComboBox>("CarsCategoryComboBox").SelectedIndex = 1;
+            Field<NumericUpDown>("Config_ID_Numeric").Value = 4321;
+            string Globals = string.Concat(((GLOBAL_PARAMETERS.Global_Params_Struct)Call("Get_Global_Parameters_Object_From_GUI")).Get_Params_As_Binary_List().Select(Byte => Byte.ToString("X2")));
+            Field<NumericUpDown>("Config_ID_Numeric").Value = 1001;
+            string[,] Boxes = { { "rtbVehicleServerCommand", "btnConvertVehicle_Click", "18,0,416,0,1,1,0,000002*" },
+                { "rtbParamsServerCommand", "btnConvertParams_Click", "401,0,1,1,0,000001" + new string('0', 36) + "001E" },
+                { "rtbRulesServerCommand", "btnConvertRules_Click", "402,0,0,1,0,00000100650000000A06\n402,0,1,2,0,0001020F010F02" },
+                { "rtbGlobalsServerCommand", "btnConvertGlobals_Click", "410,0,1,1,0," + Globals } };
+            for (int i = 0; i < Boxes.GetLength(0); i++)
+            {
+                Field<RichTextBox>(Boxes[i, 0]).Text = Boxes[i, 2];
+                Call(Boxes[i, 1], null, EventArgs.Empty);
+            }
+
+            Assert.Equal(new[] { "Conversion finished", "Conversion finished Successfuly", "Conversion finished", "Conversion finished" }, Messages);
+            Assert.Equal("Van", Field<ComboBox>("CarsTypesComboBox").Text);
+            Assert.Equal("30", Field<DataGridView>("Parameters_Grid").Rows[0].Cells[2].Value);
+            RULES.Rule_Struct Rule = Field<List<RULES.Rule_Struct>>("Rules_List").Single();
+            Assert.Equal("(1 + 2) 101 10", Rule.Rule_Equation + " " + Rule.Event_ID_When_Rule_Become_True + " " + Rule.Debounce_Time);
+            Assert.Equal(4321, Field<NumericUpDown>("Config_ID_Numeric").Value);
+        }
+
         [Fact]
         public void Choosing_A_Version_Section_Makes_It_The_One_To_Burn()
         {
