@@ -62,15 +62,14 @@ namespace CAN_Engine_Config.Tests
             Field<NumericUpDown>("Config_ID_Numeric").Value = 4321;
             string Globals = string.Concat(((GLOBAL_PARAMETERS.Global_Params_Struct)Call("Get_Global_Parameters_Object_From_GUI")).Get_Params_As_Binary_List().Select(Byte => Byte.ToString("X2")));
             Field<NumericUpDown>("Config_ID_Numeric").Value = 1001;
-            string[,] Boxes = { { "rtbVehicleServerCommand", "btnConvertVehicle_Click", "18,0,416,0,1,1,0,000002*" },
-                { "rtbParamsServerCommand", "btnConvertParams_Click", "401,0,1,1,0,000001" + new string('0', 36) + "001E" },
-                { "rtbRulesServerCommand", "btnConvertRules_Click", "402,0,0,1,0,00000100650000000A06\n402,0,1,2,0,0001020F010F02" },
-                { "rtbGlobalsServerCommand", "btnConvertGlobals_Click", "410,0,1,1,0," + Globals } };
-            for (int i = 0; i < Boxes.GetLength(0); i++)
-            {
-                Field<RichTextBox>(Boxes[i, 0]).Text = Boxes[i, 2];
-                Call(Boxes[i, 1], null, EventArgs.Empty);
-            }
+            Field<RichTextBox>("rtbVehicleServerCommand").Text = "18,0,416,0,1,1,0,000002*";
+            Call("btnConvertVehicle_Click", null, EventArgs.Empty);
+            Field<RichTextBox>("rtbParamsServerCommand").Text = "401,0,1,1,0,000001" + new string('0', 36) + "001E";
+            Call("btnConvertParams_Click", null, EventArgs.Empty);
+            Field<RichTextBox>("rtbRulesServerCommand").Text = "402,0,0,1,0,00000100650000000A06\n402,0,1,2,0,0001020F010F02";
+            Call("btnConvertRules_Click", null, EventArgs.Empty);
+            Field<RichTextBox>("rtbGlobalsServerCommand").Text = "410,0,1,1,0," + Globals;
+            Call("btnConvertGlobals_Click", null, EventArgs.Empty);
 
             Assert.Equal(new[] { "Conversion finished", "Conversion finished Successfuly", "Conversion finished", "Conversion finished" }, Messages);
             Assert.Equal("Van", Field<ComboBox>("CarsTypesComboBox").Text);
