@@ -441,6 +441,9 @@ namespace CAN_Engine_Config
             }
         }
 
+        // ID shown in the fields when the current edit started; -1 when it could not be read.
+        private Int32 Histogram_Edit_Original_ID = -1;
+
         private void Edit_Histogram_Button_Click(object sender, EventArgs e)
         {
             // Editing needs a selected row in the histogram grid. Without one, clicking does
@@ -454,6 +457,8 @@ namespace CAN_Engine_Config
                 {
                     Histogram_Edit_Current_State = 1;
                     Edit_Histogram_Button.Text = "Finish Edit Histogram";
+                    UInt16 Parsed_ID;
+                    Histogram_Edit_Original_ID = UInt16.TryParse(Histogram_ID_Textbox.Text, out Parsed_ID) ? Parsed_ID : -1;
 
                     Add_Histogram_Button.Enabled = false;
                     Remove_Histogram_Button.Enabled = false;
@@ -495,14 +500,16 @@ namespace CAN_Engine_Config
 
                             for (int i = 0; i < this.Histograms_List.Count; i++)
                             {
-                                // The histogram being edited is matched by ID, and its old size is
-                                // left out so it is not counted twice. If the user changes the ID,
-                                // no entry matches and the edit is refused further down.
-                                if (Current_Histogram.Histogram_ID != Histograms_List[i].Histogram_ID)
+                                // The histogram being edited is matched by the ID it had when the
+                                // edit started, and its old size is left out so it is not counted
+                                // twice. If the user changes the ID, the edit is refused further down.
+                                if (Histogram_Edit_Original_ID != Histograms_List[i].Histogram_ID)
                                     Current_Total_Histograms_Size = Get_Histogram_Size_In_Device_Ram_Memory(this.Histograms_List[i]) + Current_Total_Histograms_Size;
                                 else
                                     Histogram_Index = i;
                             }
+                            if (Current_Histogram.Histogram_ID != Histogram_Edit_Original_ID)
+                                Histogram_Index = -1;
 
                             // This is the same 2700-byte limit used when adding, applied to the
                             // edited histogram plus all the others.
