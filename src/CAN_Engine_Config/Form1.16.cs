@@ -427,31 +427,43 @@ namespace CAN_Engine_Config
             {
                 double Sum = 0;
 
-                foreach (DataGridViewRow rows in Parameters_Events_Grid.Rows)
+                try
                 {
-                    if (rows.Visible == Value)
+                    foreach (DataGridViewRow rows in Parameters_Events_Grid.Rows)
                     {
-                        if (rows.Cells[0].Selected == Value ||
-                            rows.Cells[1].Selected == Value ||
-                            rows.Cells[3].Selected == Value ||
-                            rows.Cells[4].Selected == Value)
+                        if (rows.Visible == Value)
                         {
-                            if (Show_Values_In_Hex_Format.Checked == false)
+                            if (rows.Cells[0].Selected == Value ||
+                                rows.Cells[1].Selected == Value ||
+                                rows.Cells[3].Selected == Value ||
+                                rows.Cells[4].Selected == Value)
                             {
-                                // Only visible rows with a selected cell in column 0, 1, 3 or 4
-                                // are summed. For example, selected rows with 2.5 and 4 give "Sum
-                                // = 6.5".
-                                Sum = System.Convert.ToDouble(Parameters_Events_Grid[3, rows.Index].Value) + Sum;
-                            }
-                            else
-                            {
-                                // In hex mode, a cell that is not valid hex, or that is empty or
-                                // null, throws. There is no catch in this method.
-                                Sum = System.Convert.ToDouble(System.Convert.ToUInt64(
-                                    Parameters_Events_Grid[3, rows.Index].Value.ToString(), 16)) + Sum;
+                                if (Show_Values_In_Hex_Format.Checked == false)
+                                {
+                                    // Only visible rows with a selected cell in column 0, 1, 3 or 4
+                                    // are summed. For example, selected rows with 2.5 and 4 give "Sum
+                                    // = 6.5".
+                                    Sum = System.Convert.ToDouble(Parameters_Events_Grid[3, rows.Index].Value) + Sum;
+                                }
+                                else
+                                {
+                                    // In hex mode, a cell that is not valid hex, or that is empty or
+                                    // null, throws. The error is shown and no sum is reported.
+                                    Sum = System.Convert.ToDouble(System.Convert.ToUInt64(
+                                        Parameters_Events_Grid[3, rows.Index].Value.ToString(), 16)) + Sum;
+                                }
                             }
                         }
                     }
+                }
+                catch (System.Exception Exception)
+                {
+                    System.Windows.Forms.MessageBox.Show(
+                        Exception.Message,
+                        "Simple eData Error",
+                        System.Windows.Forms.MessageBoxButtons.OK,
+                        System.Windows.Forms.MessageBoxIcon.Error);
+                    return;
                 }
                 System.Windows.Forms.MessageBox.Show(
                     "Sum = " + System.Convert.ToString(Sum), 
