@@ -30,7 +30,7 @@ namespace CAN_Engine_Config
                 Use_Adapter_Byte = (byte)((Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0);
                 if (Message_Parser.Try_To_Parse_Message(Data_List, false, Use_Adapter_Byte > 0))
                 {
-                    if (Message_Parser.Binary_Result_List.Count >= 2)
+                    if (Message_Parser.Binary_Result_List.Count >= 3)
                     {
                         byte CanIDXIdx;
                         List<byte> CanIDX =new List<byte>();
@@ -107,7 +107,7 @@ namespace CAN_Engine_Config
 
                         int i;
                         // IDs start at byte 3. Bytes 0 to 2 are the header, baud code and count.
-                        if (Message_Parser.Binary_Result_List.Count > 3)
+                        if (Message_Parser.Binary_Result_List.Count > 6)
                         {
                             // i points at the third byte of each 4-byte ID, so one group is i-2 to
                             // i+1. The first group is bytes 3 to 6, the next is 7 to 10.
@@ -125,7 +125,7 @@ namespace CAN_Engine_Config
                                 rtbCanIDX.ScrollToCaret();
 
                                 i = i + 4;
-                            } while ((i - 2) < Message_Parser.Binary_Result_List.Count);
+                            } while ((i + 1) < Message_Parser.Binary_Result_List.Count);
                         }
 
                         MessageBox.Show("Scan Finished With " + strCount + " IDs, Baudrate=" + Message_Type, "Simple eData Msg", MessageBoxButtons.OK, MessageBoxIcon.None);
@@ -444,12 +444,13 @@ namespace CAN_Engine_Config
         {
             string Time_In_Milliseconds_For_Setting_Parameters = txtParametersIntervals.Text;
             bool exist = true;
+            int Interval_Value;
 
             // The interval must be non-empty and greater than zero. Values above 65000 are refused
             // below, so the accepted range is 1 to 65000 ms.
-            if (Time_In_Milliseconds_For_Setting_Parameters.Length > 0 && Convert.ToInt32(Time_In_Milliseconds_For_Setting_Parameters) > 0)
+            if (Time_In_Milliseconds_For_Setting_Parameters.Length > 0 && int.TryParse(Time_In_Milliseconds_For_Setting_Parameters, out Interval_Value) && Interval_Value > 0)
             {               
-                if(Convert.ToInt32(Time_In_Milliseconds_For_Setting_Parameters) > 65000)
+                if(Interval_Value > 65000)
                 {
                     MessageBox.Show("The maximum allowed value is 65000.", "eData Monitor", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
