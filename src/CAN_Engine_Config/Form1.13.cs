@@ -890,15 +890,14 @@ namespace CAN_Engine_Config
                             switch (Param_Returned.Param_Size)
                             {
                                 case 1:
-                                    // Casting to sbyte or Int16 sign-extends the value, so a
-                                    // 1-byte 0xFF is stored as -1 and shows as FFFFFFFF in hex
-                                    // mode.
-                                    Param_Returned.Param_Last_Value = (sbyte)Get_Next_Data(Temp_Params_Data_List, i, 1);
+                                    // Casting to byte or UInt16 zero-extends the value, so a
+                                    // 1-byte 0xFF is stored as 255 and shows as FF in hex mode.
+                                    Param_Returned.Param_Last_Value = (byte)Get_Next_Data(Temp_Params_Data_List, i, 1);
                                     i = i + 1;
                                     break;
 
                                 case 2:
-                                    Param_Returned.Param_Last_Value = (Int16)Get_Next_Data(Temp_Params_Data_List, i, 2);
+                                    Param_Returned.Param_Last_Value = (UInt16)Get_Next_Data(Temp_Params_Data_List, i, 2);
                                     i = i + 2;
                                     break;
 

@@ -386,14 +386,14 @@ namespace CAN_Engine_Config
 								switch (Parameter__5.Param_Size)
 								{
 									case 1:
-										// The 1 and 2 byte values are cast to signed types, so
-										// 0xFF becomes -1 and 0xFFFF becomes -1 before being
+										// The 1 and 2 byte values are cast to unsigned types, so
+										// 0xFF becomes 255 and 0xFFFF becomes 65535 before being
 										// stored.
-										Parameter__5.Param_Last_Value = (sbyte)((Get_Next_Data(Res_Message_Data_List__1, i__8, 1)));
+										Parameter__5.Param_Last_Value = (byte)((Get_Next_Data(Res_Message_Data_List__1, i__8, 1)));
 										i__8 = i__8 + 1;
 										break;
 									case 2:
-										Parameter__5.Param_Last_Value = (short)((Get_Next_Data(Res_Message_Data_List__1, i__8, 2)));
+										Parameter__5.Param_Last_Value = (ushort)((Get_Next_Data(Res_Message_Data_List__1, i__8, 2)));
 										i__8 = i__8 + 2;
 										break;
 									default:
@@ -407,14 +407,14 @@ namespace CAN_Engine_Config
 
 								if (Show_Values_In_Hex_Format.Checked == true)
 								{
-									// Hex display of a negative value shows the full 32-bit form,
-									// so a 1-byte 0xFF is shown as FFFFFFFF.
+									// Hex display of a negative 4-byte value shows the full
+									// 32-bit form, so -1 is shown as FFFFFFFF.
 									lastValue__36 = (Parameter__5.Param_Last_Value).ToString("X");
 								}
 								else
 								{									
-                                    // The value is cast to uint here, so a negative sign-extended
-                                    // value reaches the conversion as a large unsigned number.
+                                    // The value is cast to uint here, so a negative 4-byte value
+                                    // reaches the conversion as a large unsigned number.
                                     lastValue__36 = Get_Parameter_Fixed_Value_To_Shoe(Parameter__5.Param_ID, (uint)Parameter__5.Param_Last_Value);
 								}
 

@@ -557,17 +557,17 @@ namespace CAN_Engine_Config
                                 E.Param_Size = Parameter_Size;
                                 Data_Index += 1;
 
-                                // Size 1 and 2 values are cast to signed types, so they are
-                                // sign-extended into Param_Last_Value. Example: a 1-byte value of
-                                // 0xFF becomes -1. Any size other than 1 or 2 is read as 4 bytes.
+                                // Size 1 and 2 values are cast to unsigned types, so they are
+                                // zero-extended into Param_Last_Value. Example: a 1-byte value of
+                                // 0xFF becomes 255. Any size other than 1 or 2 is read as 4 bytes.
                                 if (Parameter_Size == 1)
                                 {
-                                    E.Param_Last_Value = ((sbyte)Get_Next_Data(Params_Events_Data_List, Data_Index, 1));
+                                    E.Param_Last_Value = ((byte)Get_Next_Data(Params_Events_Data_List, Data_Index, 1));
                                     Data_Index += 1;
                                 }
                                 else if (Parameter_Size == 2)
                                 {
-                                    E.Param_Last_Value = ((Int16)Get_Next_Data(Params_Events_Data_List, Data_Index, 2));
+                                    E.Param_Last_Value = ((UInt16)Get_Next_Data(Params_Events_Data_List, Data_Index, 2));
                                     Data_Index += 2;
                                 }
                                 else
