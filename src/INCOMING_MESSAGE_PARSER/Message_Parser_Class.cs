@@ -101,9 +101,10 @@ namespace INCOMING_MESSAGE_PARSER
                     }
                     else
                     {
-                        // An odd number of hex characters makes the second read go past the end of
-                        // the buffer and throw. A non-hex character maps to 255, which corrupts
+                        // An odd number of hex characters leaves no second digit, so the call
+                        // returns false. A non-hex character maps to 255, which corrupts
                         // the nibble.
+                        if (i + 1 >= Incoming_Data_Buffer.Count) return false;
                         byte Upper_Nibble = (byte)(HexToNibble((byte)(Incoming_Data_Buffer[i])) << 4);
                         i++;
                         byte Bottom_Nibble = (byte)(HexToNibble((byte)(Incoming_Data_Buffer[i])));
@@ -172,11 +173,10 @@ namespace INCOMING_MESSAGE_PARSER
                         Result.Add(Res);
                         Res = 0;
                         // The reset must run for every pair. When a conversion throws it is
-                        // skipped, so the bad pair stays at the front of the next pair and that
-                        // pair fails too.
+                        // done in the catch, so the bad pair does not reach the next pair.
                         Tmp_String = "";
                     }
-                    catch (Exception) { }
+                    catch (Exception) { Tmp_String = ""; }
                 }
             }
 
