@@ -296,6 +296,10 @@ namespace CAN_Engine_Config.Tests
 
             DataGridViewRow Row = Field<DataGridView>("Parameters_Events_Grid").Rows[0];
             Assert.Equal(new object[] { "Vehicle Speed", "1500" }, new[] { Row.Cells[1].Value, Row.Cells[3].Value });
+
+            // A one-byte Engine Speed of FF, in a 405 frame with hex data, reads 255.
+            Call("Process_Recieved_Params_Events", new List<byte>(System.Text.Encoding.ASCII.GetBytes("405,0,1,1,0,0000010001FF")));
+            Assert.Equal("255", Field<DataGridView>("Parameters_Events_Grid").Rows[1].Cells[3].Value);
         }
 
         [Fact]

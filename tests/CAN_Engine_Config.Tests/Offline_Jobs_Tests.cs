@@ -144,16 +144,38 @@ namespace CAN_Engine_Config.Tests
         public void Events_Log_Read_And_Re_Read_Keeps_The_Line_Time_And_The_409_Title()
         {
             string File_Name = Path.Combine(Folder, "events.txt");
-            File.WriteAllText(File_Name, "2026-12-14 10:00:00\t,19,0,413,1,1,1,0,00012301\n2026-12-14 10:05:00\t,19,0,409,1,1,1,0,00000101010001000000050000000A\n");
+            File.WriteAllText(File_Name, "2026-12-14 10:00:00\t,19,0,413,1,1,1,0,00012301\n2026-12-14 10:05:00\t,19,0,409,1,1,1,0,00000101010001000000050000000A\n2026-12-14 10:10:00\t,19,0,405,1,1,1,0,0000010001FF\n");
 
             Answer_File_Dialogs(File_Name);
             Call("Open_Events_File", null, EventArgs.Empty);
+            Assert.Equal("255", Field<DataGridView>("Parameters_Events_Grid").Rows[0].Cells[3].Value);
             Field<CheckBox>("Always_Add_Fault_Code_CheckBox").Checked ^= true;
             Field<CheckBox>("Always_Add_Histogram_Event_CheckBox").Checked ^= true;
+            Field<CheckBox>("Always_Add_Parameter_Event_CheckBox").Checked ^= true;
 
             Assert.Equal("2026-12-14 10:00:00", Field<DataGridView>("Fault_Codes_Grid").Rows[0].Cells[3].Value);
             Control Panel = Field<List<Histogram_Object>>("Histograms_Objects_List").Single();
             Assert.EndsWith("2026-12-14 10:05:00 Ignition Off Report", Panel.Controls.Find("Histogram_Name_Label", true).Single().Text);
+            Assert.Equal("255", Field<DataGridView>("Parameters_Events_Grid").Rows[0].Cells[3].Value);
+        }
+
+        // Changing the ID while editing a histogram must not write it over the histogram that has
+        // that ID.
+        [Fact]
+        public void Edit_Histogram_Refuses_The_ID_Of_Another_Histogram()
+        {
+            for (ushort Id = 1; Id <= 2; Id++)
+                Call("Update_Recieved_Histogram_From_Comm", new Histogram_Parameter_Struct { Histogram_ID = Id, Histogram_Name = "Histogram " + Id, Main_Parameter_ID = 2, Start_Range = 0, End_Range = 100, Total_Columns = 5 });
+            Call("Update_Histograms_On_GUI");
+            Field<DataGridView>("Histogram_Grid").CurrentCell = Field<DataGridView>("Histogram_Grid").Rows[0].Cells[0];
+            Call("On_Histogram_Grid_Click", null, null);
+
+            Call("Edit_Histogram_Button_Click", null, EventArgs.Empty);
+            Field<TextBox>("Histogram_ID_Textbox").Text = "2";
+            Call("Edit_Histogram_Button_Click", null, EventArgs.Empty);
+
+            Assert.Equal("1 Histogram 1|2 Histogram 2", string.Join("|", Field<List<Histogram_Parameter_Struct>>("Histograms_List").Select(Histogram => Histogram.Histogram_ID + " " + Histogram.Histogram_Name)));
+            Assert.Equal("This histogram cannot be added to the list due to a data error.", Messages.Single());
         }
     }
 }
