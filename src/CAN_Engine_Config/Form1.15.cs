@@ -9,8 +9,8 @@ namespace CAN_Engine_Config
 		
 		private void Open_Events_File(object sender, System.EventArgs e)
 		{
-			System.Collections.Generic.List<byte> Res_Message_Data_List__1 = null;
-			int Type_Flag__9 = 0;
+			System.Collections.Generic.List<byte> Res_Message_Data_List = null;
+			int Type_Flag = 0;
 
 			
 			Open_File_Dlg.Title = "Open Event Log File";
@@ -33,31 +33,31 @@ namespace CAN_Engine_Config
 				Total_Rules_Event_Count_Label.Text = "0";
 				Total_Fault_Codes_Count_Label.Text = "0";
 
-				PARAMETERS.Param_Result_Struct Parameter__5 = null;
-                RULES.Rule_Result_Struct Rule_Event__6 = null;
-				int i__8 =0;
-                string Report_Reasone_Text__10 ="";
+				PARAMETERS.Param_Result_Struct Parameter = null;
+                RULES.Rule_Result_Struct Rule_Event = null;
+				int i =0;
+                string Report_Reasone_Text ="";
                 
-				string Event_Real_Date_And_Time__15 ="";
+				string Event_Real_Date_And_Time ="";
 
-				System.Windows.Forms.DataGridViewRow Check_Row__18=null;
-				System.Windows.Forms.DataGridViewRow New_Row__19=null;
-                int Rule_Parms_Num__20=0;
-                int Rule_Params_Counter__21=0;
-                int Histogram_Params_Counter__22=0;
-                int Check_For_Max_Items__22=0;
-                int Index_InTheList__24=0;
+				System.Windows.Forms.DataGridViewRow Check_Row=null;
+				System.Windows.Forms.DataGridViewRow New_Row=null;
+                int Rule_Parms_Num=0;
+                int Rule_Params_Counter=0;
+                int Histogram_Params_Counter=0;
+                int Check_For_Max_Items=0;
+                int Index_InTheList=0;
                 
                 
-                HistogramDetails Histogram__29;
-                HistogramParameter Histogram_Param_Object__40;
-                HistogramColumn Column_Object__48;
-                Histogram_Object Histogram_Object__59;
+                HistogramDetails Histogram;
+                HistogramParameter Histogram_Param_Object;
+                HistogramColumn Column_Object;
+                Histogram_Object New_Histogram_Object;
                 
-				int Parameters_Display_Res__25 = 0;
-				System.Drawing.Color Color_Object__26 = default(System.Drawing.Color);
+				int Parameters_Display_Res = 0;
+				System.Drawing.Color Color_Object = default(System.Drawing.Color);
 
-				int Orders_Error__33 = 0;
+				int Orders_Error = 0;
 
                 byte InData_Type;
                 
@@ -67,83 +67,83 @@ namespace CAN_Engine_Config
 
 				File.BaseStream.Position = 0;
 
-				string current_log__57 ="";
+				string current_log ="";
 
 				while (!File.EndOfStream)
 				{
-					Type_Flag__9 = 0;
-					current_log__57 = File.ReadLine();
-					Res_Message_Data_List__1 = null;
+					Type_Flag = 0;
+					current_log = File.ReadLine();
+					Res_Message_Data_List = null;
 
 					// Lines that do not parse as a known event are skipped silently and are not
 					// counted as errors; only exceptions while decoding a parsed event increase
 					// the error counter.
-					if (Get_Event_From_Log_File(current_log__57, ref Res_Message_Data_List__1, ref Type_Flag__9))
+					if (Get_Event_From_Log_File(current_log, ref Res_Message_Data_List, ref Type_Flag))
 					{
                         InData_Type = (byte)((Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0);
-                        Event_Real_Date_And_Time__15 = Get_Event_Real_Date_And_Time(current_log__57, (InData_Type!=0));
+                        Event_Real_Date_And_Time = Get_Event_Real_Date_And_Time(current_log, (InData_Type!=0));
 						try
 						{
-							if (Type_Flag__9 == 404)
+							if (Type_Flag == 404)
 							{
 								// Decoding starts at index 1, so the first byte of the payload is
 								// never read as field data.
-								i__8 = 1;
+								i = 1;
 								// One rule object is reused for every record in the payload; its
 								// fields are overwritten each pass, so nothing may keep a
 								// reference to it.
-								Rule_Event__6 = new RULES.Rule_Result_Struct();
+								Rule_Event = new RULES.Rule_Result_Struct();
 
 								// Each rule record takes 10 bytes: rule ID (2), event ID (2), time
 								// (4) and counter (2). A payload of 1 + 20 bytes holds two
 								// records; a trailing partial record is still read, and how far
 								// Get_Next_Data reads past the end decides whether it throws.
-								while (i__8 < Res_Message_Data_List__1.Count)
+								while (i < Res_Message_Data_List.Count)
 								{
-                                    Rule_Event__6.Rule_ID = (ushort)(Get_Next_Data(Res_Message_Data_List__1, i__8, 2));
-									i__8 += 2;
-                                    Rule_Event__6.Event_ID = (ushort)(Get_Next_Data(Res_Message_Data_List__1, i__8, 2));
-									i__8 += 2;
-                                    Rule_Event__6.Rule_Time = Get_Next_Data(Res_Message_Data_List__1, i__8, 4);
-									i__8 += 4;
-                                    Rule_Event__6.Rule_Counter = (ushort)(Get_Next_Data(Res_Message_Data_List__1, i__8, 2));
-									i__8 += 2;
-                                    Rule_Event__6.Rule_Name = Get_Rule_Name_From_Rule_ID(Rule_Event__6.Rule_ID);
-									Check_Row__18 = null;
+                                    Rule_Event.Rule_ID = (ushort)(Get_Next_Data(Res_Message_Data_List, i, 2));
+									i += 2;
+                                    Rule_Event.Event_ID = (ushort)(Get_Next_Data(Res_Message_Data_List, i, 2));
+									i += 2;
+                                    Rule_Event.Rule_Time = Get_Next_Data(Res_Message_Data_List, i, 4);
+									i += 4;
+                                    Rule_Event.Rule_Counter = (ushort)(Get_Next_Data(Res_Message_Data_List, i, 2));
+									i += 2;
+                                    Rule_Event.Rule_Name = Get_Rule_Name_From_Rule_ID(Rule_Event.Rule_ID);
+									Check_Row = null;
 
 									// The rule counter counts every decoded record, including ones
 									// that only update an existing row, so the final totals can
 									// exceed the grid row count.
-									Rule_Params_Counter__21++;
+									Rule_Params_Counter++;
 
 									// With the checkbox cleared, a row with the same rule ID and
 									// event ID is updated in place instead of adding a new row.
 									if (Always_Add_Rule_Event_CheckBox.Checked == false)
 									{
-										Check_Row__18 = Get_Rule_Event_Row_From_Rule_ID(Rule_Event__6.Rule_ID, Rule_Event__6.Event_ID);
+										Check_Row = Get_Rule_Event_Row_From_Rule_ID(Rule_Event.Rule_ID, Rule_Event.Event_ID);
 									}
 
-									if (Check_Row__18 == null)
+									if (Check_Row == null)
 									{
-                                        Index_InTheList__24 = Rules_Events_Grid.Rows.Add();
-                                        New_Row__19 = Rules_Events_Grid.Rows[Index_InTheList__24];
-                                        New_Row__19.Cells[0].Value = (Rule_Event__6.Rule_ID).ToString();
-                                        New_Row__19.Cells[1].Value = Rule_Event__6.Rule_Name;
-                                        New_Row__19.Cells[2].Value = (Rule_Event__6.Event_ID).ToString("X");
-                                        New_Row__19.Cells[3].Value = (Rule_Event__6.Rule_Time).ToString();
-                                        New_Row__19.Cells[4].Value = (Rule_Event__6.Rule_Counter).ToString();
-                                        New_Row__19.Cells[5].Value = Event_Real_Date_And_Time__15;
+                                        Index_InTheList = Rules_Events_Grid.Rows.Add();
+                                        New_Row = Rules_Events_Grid.Rows[Index_InTheList];
+                                        New_Row.Cells[0].Value = (Rule_Event.Rule_ID).ToString();
+                                        New_Row.Cells[1].Value = Rule_Event.Rule_Name;
+                                        New_Row.Cells[2].Value = (Rule_Event.Event_ID).ToString("X");
+                                        New_Row.Cells[3].Value = (Rule_Event.Rule_Time).ToString();
+                                        New_Row.Cells[4].Value = (Rule_Event.Rule_Counter).ToString();
+                                        New_Row.Cells[5].Value = Event_Real_Date_And_Time;
                                         // Moving the current cell to the new row scrolls the grid
                                         // so the latest event stays visible while the file loads.
-                                        Rules_Events_Grid.CurrentCell = Rules_Events_Grid.Rows[New_Row__19.Index].Cells[0];
-                                        Check_For_Max_Items__22 = Rules_Events_Grid.RowCount;
-                                        Total_Rules_Event_Count_Label.Text = Check_For_Max_Items__22.ToString();
+                                        Rules_Events_Grid.CurrentCell = Rules_Events_Grid.Rows[New_Row.Index].Cells[0];
+                                        Check_For_Max_Items = Rules_Events_Grid.RowCount;
+                                        Total_Rules_Event_Count_Label.Text = Check_For_Max_Items.ToString();
                                     }
 									else
 									{
-                                        Check_Row__18.Cells[3].Value = (Rule_Event__6.Rule_Time).ToString();
-                                        Check_Row__18.Cells[4].Value = (Rule_Event__6.Rule_Counter).ToString();
-                                        Check_Row__18.Cells[5].Value = Event_Real_Date_And_Time__15;
+                                        Check_Row.Cells[3].Value = (Rule_Event.Rule_Time).ToString();
+                                        Check_Row.Cells[4].Value = (Rule_Event.Rule_Counter).ToString();
+                                        Check_Row.Cells[5].Value = Event_Real_Date_And_Time;
 									}
 								}
 
@@ -151,159 +151,159 @@ namespace CAN_Engine_Config
 								Total_Rules_Event_Count_Label.Refresh();                                
 
 							}
-							else if (Type_Flag__9 == 408 | Type_Flag__9 == 409)
+							else if (Type_Flag == 408 | Type_Flag == 409)
 							{
-								i__8 = 1;
+								i = 1;
 								// Each histogram record is 2 + 1 + 1 bytes of header, then 2 bytes
 								// per parameter, then per column 4 bytes of count plus 4 bytes per
 								// parameter. With 3 columns and 2 parameters that is 4 + 4 + 3 *
 								// (4 + 8) = 44 bytes.
-								while (i__8 < Res_Message_Data_List__1.Count)
+								while (i < Res_Message_Data_List.Count)
 								{
-										Histogram__29 = new HistogramDetails();
-										Histogram__29.Histogram_Report_Message_Type = Type_Flag__9;
+										Histogram = new HistogramDetails();
+										Histogram.Histogram_Report_Message_Type = Type_Flag;
 
-                                        Histogram__29.Histogram_ID = (ushort)(Get_Next_Data(Res_Message_Data_List__1, i__8, 2));
-										i__8 += 2;
+                                        Histogram.Histogram_ID = (ushort)(Get_Next_Data(Res_Message_Data_List, i, 2));
+										i += 2;
 										
-										Histogram__29.Histogram_Name = Get_Histogram_Name_From_Histogram_ID(Histogram__29.Histogram_ID);
+										Histogram.Histogram_Name = Get_Histogram_Name_From_Histogram_ID(Histogram.Histogram_ID);
 										
 										// Both counts are single bytes, so a histogram has at most
 										// 255 columns and 255 parameters.
-										Histogram__29.Histogram_Total_Columns = (byte)(Get_Next_Data(Res_Message_Data_List__1, i__8, 1));
-										i__8 += 1;
+										Histogram.Histogram_Total_Columns = (byte)(Get_Next_Data(Res_Message_Data_List, i, 1));
+										i += 1;
 										
-										Histogram__29.Histogram_Total_Params = (byte)(Get_Next_Data(Res_Message_Data_List__1, i__8, 1));
-										i__8 += 1;
+										Histogram.Histogram_Total_Params = (byte)(Get_Next_Data(Res_Message_Data_List, i, 1));
+										i += 1;
 										
-										for (int Histogram_Params_Counter_1__39 = 0; Histogram_Params_Counter_1__39 < Histogram__29.Histogram_Total_Params; Histogram_Params_Counter_1__39++)
+										for (int Param_Index = 0; Param_Index < Histogram.Histogram_Total_Params; Param_Index++)
 										{
-											Histogram_Param_Object__40 = new HistogramParameter();
+											Histogram_Param_Object = new HistogramParameter();
 
-                                                Histogram_Param_Object__40.Parameter_ID = (ushort)(Get_Next_Data(Res_Message_Data_List__1, i__8, 2));
-											     i__8 += 2;
+                                                Histogram_Param_Object.Parameter_ID = (ushort)(Get_Next_Data(Res_Message_Data_List, i, 2));
+											     i += 2;
 
-                                                Histogram_Param_Object__40.Parameter_Name = Get_Parameter_Name_From_Parameter_ID(Histogram_Param_Object__40.Parameter_ID);
+                                                Histogram_Param_Object.Parameter_Name = Get_Parameter_Name_From_Parameter_ID(Histogram_Param_Object.Parameter_ID);
 												
-												Histogram__29.Histogram_Related_Params_List.Add(Histogram_Param_Object__40);
+												Histogram.Histogram_Related_Params_List.Add(Histogram_Param_Object);
 										}
 
-                                        for (int Histogram_Columns_Counter_1__48 = 0; Histogram_Columns_Counter_1__48 < Histogram__29.Histogram_Total_Columns; Histogram_Columns_Counter_1__48++)
+                                        for (int Column_Index = 0; Column_Index < Histogram.Histogram_Total_Columns; Column_Index++)
 										{
-											Column_Object__48 = new HistogramColumn();
+											Column_Object = new HistogramColumn();
 
 											// Column IDs are positional, 0 to Total_Columns - 1;
 											// the payload carries no column number.
-											Column_Object__48.Column_ID =  (byte)Histogram_Columns_Counter_1__48;
+											Column_Object.Column_ID =  (byte)Column_Index;
 
-                                            Column_Object__48.Column_Total_Count =  (int)(Get_Next_Data(Res_Message_Data_List__1, i__8, 4));
+                                            Column_Object.Column_Total_Count =  (int)(Get_Next_Data(Res_Message_Data_List, i, 4));
 											
-											i__8 += 4;
+											i += 4;
 											
-											for (int COLUMN_PARAM_COUNTER_1__55 = 0; COLUMN_PARAM_COUNTER_1__55 < Histogram__29.Histogram_Total_Params; COLUMN_PARAM_COUNTER_1__55++)
+											for (int Column_Param_Index = 0; Column_Param_Index < Histogram.Histogram_Total_Params; Column_Param_Index++)
 											{
-                                                Column_Object__48.Column_Parameters_Last_Values.Add((int)Get_Next_Data(Res_Message_Data_List__1, i__8, 4));
-												i__8 += 4;
+                                                Column_Object.Column_Parameters_Last_Values.Add((int)Get_Next_Data(Res_Message_Data_List, i, 4));
+												i += 4;
                                             }
 
-											Histogram__29.Histogram_Columns_List.Add(Column_Object__48);
+											Histogram.Histogram_Columns_List.Add(Column_Object);
 										}
                                         
-										Histogram_Params_Counter__22++;
+										Histogram_Params_Counter++;
 
-										int Histogram_GUI_List_Position__58 = -1;
+										int Histogram_GUI_List_Position = -1;
                                                                                                                                 
 										if (Always_Add_Histogram_Event_CheckBox.Checked == false)
 										{
-											Histogram_GUI_List_Position__58 = Get_Histogram_Position_In_GUI_List(Histogram__29.Histogram_ID);									
+											Histogram_GUI_List_Position = Get_Histogram_Position_In_GUI_List(Histogram.Histogram_ID);									
 											
 											
 											// An existing histogram is replaced with a new object
 											// when Update_Histogram_Values returns false; a
 											// position of -1 below means a new object is created
 											// and added.
-											if ((Histogram_GUI_List_Position__58 >= 0 && !Histograms_Objects_List[Histogram_GUI_List_Position__58].Update_Histogram_Values(Histogram__29,Event_Real_Date_And_Time__15)))
+											if ((Histogram_GUI_List_Position >= 0 && !Histograms_Objects_List[Histogram_GUI_List_Position].Update_Histogram_Values(Histogram,Event_Real_Date_And_Time)))
 											{
 											
-												Remove_Histogram_Object_From_GUI(Histogram__29.Histogram_ID);
-												Histogram_GUI_List_Position__58 = -1;
+												Remove_Histogram_Object_From_GUI(Histogram.Histogram_ID);
+												Histogram_GUI_List_Position = -1;
 											}
 										}
 
-										if (Histogram_GUI_List_Position__58 == -1)
+										if (Histogram_GUI_List_Position == -1)
 										{
-											Histogram_Object__59 = new Histogram_Object(Histogram__29,Event_Real_Date_And_Time__15);
-                                            Histograms_Objects_List.Add(Histogram_Object__59);
+											New_Histogram_Object = new Histogram_Object(Histogram,Event_Real_Date_And_Time);
+                                            Histograms_Objects_List.Add(New_Histogram_Object);
                                             // The list is updated before the new control is put on
                                             // the panel, so the layout pass already includes the
                                             // new histogram.
                                             Update_Histograms_Objects_On_GUI();
-                                            Active_Histograms_Panel.Controls.Add(Histogram_Object__59);
+                                            Active_Histograms_Panel.Controls.Add(New_Histogram_Object);
                                             Active_Histograms_Panel.Refresh();
                                             // The histogram total is the number of histogram
                                             // objects on screen, not the number of records read;
                                             // updates in place do not raise it.
-                                            Check_For_Max_Items__22 = Histograms_Objects_List.Count;
-                                            Total_Histograms_Event_Count_Label.Text = Check_For_Max_Items__22.ToString();
+                                            Check_For_Max_Items = Histograms_Objects_List.Count;
+                                            Total_Histograms_Event_Count_Label.Text = Check_For_Max_Items.ToString();
                                             Total_Histograms_Event_Count_Label.Refresh();
                                         }
 								}
 							}
-							else if (Type_Flag__9 == 413 | Type_Flag__9 == 418 | Type_Flag__9 == 419 | Type_Flag__9 == 422)
+							else if (Type_Flag == 413 | Type_Flag == 418 | Type_Flag == 419 | Type_Flag == 422)
 							{
-								i__8 = 1;
-								byte Fault_Status__34 = 0;
-                                string Fault_Code_Local_Type__37 = "";
+								i = 1;
+								byte Fault_Status = 0;
+                                string Fault_Code_Local_Type = "";
                                 
-								Report_Reasone_Text__10 = "";
-                                string Descrip__25 = "";
+								Report_Reasone_Text = "";
+                                string Descrip = "";
                                 
-								while (i__8 < Res_Message_Data_List__1.Count)
+								while (i < Res_Message_Data_List.Count)
 								{
-									Check_Row__18 = null;
+									Check_Row = null;
 
-									if (Type_Flag__9 == 413)
+									if (Type_Flag == 413)
 									{	
-										ushort Dtc_Value__33 = (ushort)(Get_Next_Data(Res_Message_Data_List__1, i__8, 2));
-										i__8 +=  2;
+										ushort Dtc_Value = (ushort)(Get_Next_Data(Res_Message_Data_List, i, 2));
+										i +=  2;
 
-										Fault_Status__34 = (byte)(Get_Next_Data(Res_Message_Data_List__1, i__8, 1));
-										i__8 += 1;
+										Fault_Status = (byte)(Get_Next_Data(Res_Message_Data_List, i, 1));
+										i += 1;
 
-										Fault_Code_Local_Type__37 =  Dtc_Value__33.ToString("X");
-										Report_Reasone_Text__10 = ((Fault_Status__34 == 1)?"Fault Code Added":"Fault Code Removed");
-										Descrip__25 =  Get_Fault_Code_Description(Dtc_Value__33);
+										Fault_Code_Local_Type =  Dtc_Value.ToString("X");
+										Report_Reasone_Text = ((Fault_Status == 1)?"Fault Code Added":"Fault Code Removed");
+										Descrip =  Get_Fault_Code_Description(Dtc_Value);
 									}
-									else if (Type_Flag__9 == 418)
+									else if (Type_Flag == 418)
 									{
-										Fault_Code_Local_Type__37 = "";
+										Fault_Code_Local_Type = "";
 
 										// Type 418 carries a 5-byte text in place of a numeric
 										// code, and the code column is left empty.
-										Descrip__25 =  Get_Next_String_Data(Res_Message_Data_List__1, i__8, 5);
+										Descrip =  Get_Next_String_Data(Res_Message_Data_List, i, 5);
 										
-										i__8 += 5;
+										i += 5;
 
-										Fault_Status__34 = (byte)(Get_Next_Data(Res_Message_Data_List__1, i__8, 1));
-										i__8 += 1;
+										Fault_Status = (byte)(Get_Next_Data(Res_Message_Data_List, i, 1));
+										i += 1;
 
-										Report_Reasone_Text__10 = ((Fault_Status__34 == 1)?"Fault Code Added":"Fault Code Removed");
+										Report_Reasone_Text = ((Fault_Status == 1)?"Fault Code Added":"Fault Code Removed");
 									}
-									else if (Type_Flag__9 == 422)
+									else if (Type_Flag == 422)
 									{
-                                        ushort Debug_DTC_Num__33 = (ushort)(Get_Next_Data(Res_Message_Data_List__1, i__8, 2));
+                                        ushort Debug_DTC_Num = (ushort)(Get_Next_Data(Res_Message_Data_List, i, 2));
 
                                         // The DTC number takes 2 bytes and the index then skips 3,
                                         // so one byte between the number and the status is passed
                                         // over and never shown.
-                                        i__8 = i__8 + 3;
+                                        i = i + 3;
 
-										Fault_Status__34 = (byte)(Get_Next_Data(Res_Message_Data_List__1, i__8, 1));
-										i__8 += 1;
+										Fault_Status = (byte)(Get_Next_Data(Res_Message_Data_List, i, 1));
+										i += 1;
 
-										Fault_Code_Local_Type__37 =  Debug_DTC_Num__33.ToString("X");
-										Report_Reasone_Text__10 = ((Fault_Status__34 == 1)?"Fault Code Added":"Fault Code Removed");
-										Descrip__25 =  Fault_Code_Local_Type__37;
+										Fault_Code_Local_Type =  Debug_DTC_Num.ToString("X");
+										Report_Reasone_Text = ((Fault_Status == 1)?"Fault Code Added":"Fault Code Removed");
+										Descrip =  Fault_Code_Local_Type;
 
 									}
 									else
@@ -311,46 +311,46 @@ namespace CAN_Engine_Config
                                         // Type 419 is the only other case reaching this branch: a
                                         // 4-byte code, a 1-byte FMI shown in the description
                                         // column, then the status byte, 6 bytes per record.
-                                        uint BIUP_DtcCode48__33 = (uint)(Get_Next_Data(Res_Message_Data_List__1, i__8, 4));
+                                        uint Dtc_Code = (uint)(Get_Next_Data(Res_Message_Data_List, i, 4));
 										
-										i__8 += 4;
-                                        byte DtcFMI__37 = (byte)(Get_Next_Data(Res_Message_Data_List__1, i__8, 1));
+										i += 4;
+                                        byte DtcFMI = (byte)(Get_Next_Data(Res_Message_Data_List, i, 1));
 										
-										i__8 += 1;
+										i += 1;
                                         
-										Fault_Status__34 = (byte)(Get_Next_Data(Res_Message_Data_List__1, i__8, 1));
-										i__8 += 1;
+										Fault_Status = (byte)(Get_Next_Data(Res_Message_Data_List, i, 1));
+										i += 1;
                                     
-										Fault_Code_Local_Type__37 =  BIUP_DtcCode48__33.ToString("X");
-										Descrip__25 =  DtcFMI__37.ToString("X");
-										Report_Reasone_Text__10 = ((Fault_Status__34 == 1)?"Fault Code Added":"Fault Code Removed");
+										Fault_Code_Local_Type =  Dtc_Code.ToString("X");
+										Descrip =  DtcFMI.ToString("X");
+										Report_Reasone_Text = ((Fault_Status == 1)?"Fault Code Added":"Fault Code Removed");
 									}
 
 									// Fault-code events are always added as new rows; unlike rules
 									// and parameters there is no lookup for an existing row.
-									Parameters_Display_Res__25 = Fault_Codes_Grid.Rows.Add();
-									Check_Row__18 = Fault_Codes_Grid.Rows[Parameters_Display_Res__25];
-									Check_Row__18.Cells[0].Value = Fault_Code_Local_Type__37;
-									Check_Row__18.Cells[1].Value = Descrip__25;
-									Check_Row__18.Cells[2].Value = Report_Reasone_Text__10;
-									Check_Row__18.Cells[3].Value = Event_Real_Date_And_Time__15;
+									Parameters_Display_Res = Fault_Codes_Grid.Rows.Add();
+									Check_Row = Fault_Codes_Grid.Rows[Parameters_Display_Res];
+									Check_Row.Cells[0].Value = Fault_Code_Local_Type;
+									Check_Row.Cells[1].Value = Descrip;
+									Check_Row.Cells[2].Value = Report_Reasone_Text;
+									Check_Row.Cells[3].Value = Event_Real_Date_And_Time;
 
-									Fault_Codes_Grid.CurrentCell = Fault_Codes_Grid.Rows[Check_Row__18.Index].Cells[0];
+									Fault_Codes_Grid.CurrentCell = Fault_Codes_Grid.Rows[Check_Row.Index].Cells[0];
 
-                                    Check_For_Max_Items__22 = Fault_Codes_Grid.RowCount;
-                                    Total_Fault_Codes_Count_Label.Text = Check_For_Max_Items__22.ToString();
+                                    Check_For_Max_Items = Fault_Codes_Grid.RowCount;
+                                    Total_Fault_Codes_Count_Label.Text = Check_For_Max_Items.ToString();
 
 									// Status 1 means added and shows red; any other status value
 									// is treated as removed and shows green-yellow.
-									if (Fault_Status__34 == 1)
+									if (Fault_Status == 1)
 									{
-										Color_Object__26 = System.Drawing.Color.Red;
-										Check_Row__18.DefaultCellStyle.BackColor = Color_Object__26;
+										Color_Object = System.Drawing.Color.Red;
+										Check_Row.DefaultCellStyle.BackColor = Color_Object;
 									}
 									else
 									{
-										Color_Object__26 = System.Drawing.Color.GreenYellow;
-										Check_Row__18.DefaultCellStyle.BackColor = Color_Object__26;
+										Color_Object = System.Drawing.Color.GreenYellow;
+										Check_Row.DefaultCellStyle.BackColor = Color_Object;
 									}
 								}
 
@@ -358,100 +358,100 @@ namespace CAN_Engine_Config
                                     Total_Fault_Codes_Count_Label.Refresh();  
 
 							}
-							else if (Type_Flag__9 == 405 | Type_Flag__9 == 406 | Type_Flag__9 == 407 | Type_Flag__9 == 415)
+							else if (Type_Flag == 405 | Type_Flag == 406 | Type_Flag == 407 | Type_Flag == 415)
 							{
 								// One parameter object is reused for every record in the payload;
 								// each record is 4 header bytes followed by 1, 2 or 4 value bytes
 								// chosen by Param_Size.
-								Parameter__5 = new PARAMETERS.Param_Result_Struct();
-								i__8 = 1;
+								Parameter = new PARAMETERS.Param_Result_Struct();
+								i = 1;
 
-								while (i__8 < Res_Message_Data_List__1.Count)
+								while (i < Res_Message_Data_List.Count)
 								{
-								Parameter__5.Param_ID = (ushort)(Get_Next_Data(Res_Message_Data_List__1, i__8, 2));
-								i__8 = i__8 + 2;
+								Parameter.Param_ID = (ushort)(Get_Next_Data(Res_Message_Data_List, i, 2));
+								i = i + 2;
 
 
-								Parameter__5.Param_Type = (byte)Get_Next_Data(Res_Message_Data_List__1, i__8, 1);
-								i__8 = i__8 + 1;
+								Parameter.Param_Type = (byte)Get_Next_Data(Res_Message_Data_List, i, 1);
+								i = i + 1;
 
-								Parameter__5.Param_Size = (byte)Get_Next_Data(Res_Message_Data_List__1, i__8, 1);
-								i__8 = i__8 + 1;
+								Parameter.Param_Size = (byte)Get_Next_Data(Res_Message_Data_List, i, 1);
+								i = i + 1;
 
-								Parameter__5.Param_Name = Get_Parameter_Name_From_Parameter_ID(Parameter__5.Param_ID);
+								Parameter.Param_Name = Get_Parameter_Name_From_Parameter_ID(Parameter.Param_ID);
 
 								// Any size other than 1 or 2 reads 4 bytes, so an unexpected size
 								// still advances by 4 and keeps later records aligned only if the
 								// data really is 4 bytes.
-								switch (Parameter__5.Param_Size)
+								switch (Parameter.Param_Size)
 								{
 									case 1:
 										// The 1 and 2 byte values are cast to unsigned types, so
 										// 0xFF becomes 255 and 0xFFFF becomes 65535 before being
 										// stored.
-										Parameter__5.Param_Last_Value = (byte)((Get_Next_Data(Res_Message_Data_List__1, i__8, 1)));
-										i__8 = i__8 + 1;
+										Parameter.Param_Last_Value = (byte)((Get_Next_Data(Res_Message_Data_List, i, 1)));
+										i = i + 1;
 										break;
 									case 2:
-										Parameter__5.Param_Last_Value = (ushort)((Get_Next_Data(Res_Message_Data_List__1, i__8, 2)));
-										i__8 = i__8 + 2;
+										Parameter.Param_Last_Value = (ushort)((Get_Next_Data(Res_Message_Data_List, i, 2)));
+										i = i + 2;
 										break;
 									default:
-										Parameter__5.Param_Last_Value = (int)((Get_Next_Data(Res_Message_Data_List__1, i__8, 4)));
-										i__8 = i__8 + 4;
+										Parameter.Param_Last_Value = (int)((Get_Next_Data(Res_Message_Data_List, i, 4)));
+										i = i + 4;
 										break;
 								}
 
-								Check_Row__18 = null;
-								string lastValue__36 = "";
+								Check_Row = null;
+								string lastValue = "";
 
 								if (Show_Values_In_Hex_Format.Checked == true)
 								{
 									// Hex display of a negative 4-byte value shows the full
 									// 32-bit form, so -1 is shown as FFFFFFFF.
-									lastValue__36 = (Parameter__5.Param_Last_Value).ToString("X");
+									lastValue = (Parameter.Param_Last_Value).ToString("X");
 								}
 								else
 								{									
                                     // The value is cast to uint here, so a negative 4-byte value
                                     // reaches the conversion as a large unsigned number.
-                                    lastValue__36 = Get_Parameter_Fixed_Value_To_Shoe(Parameter__5.Param_ID, (uint)Parameter__5.Param_Last_Value);
+                                    lastValue = Get_Parameter_Fixed_Value_To_Shoe(Parameter.Param_ID, (uint)Parameter.Param_Last_Value);
 								}
 
-								Rule_Parms_Num__20++;
+								Rule_Parms_Num++;
 
 								if (Always_Add_Parameter_Event_CheckBox.Checked == false)
 								{
-									Check_Row__18 = Get_Parameter_Event_Row_From_Parameter_ID(Parameter__5.Param_ID);
+									Check_Row = Get_Parameter_Event_Row_From_Parameter_ID(Parameter.Param_ID);
 								}
 
-								if (Check_Row__18 == null)
+								if (Check_Row == null)
 								{
-									Parameters_Display_Res__25 = Parameters_Events_Grid.Rows.Add();
-									Check_Row__18 = Parameters_Events_Grid.Rows[Parameters_Display_Res__25];
-                                    Check_Row__18.Cells[0].Value = (Parameter__5.Param_ID).ToString("X");
-                                    Check_Row__18.Cells[1].Value = Parameter__5.Param_Name;
-                                    Check_Row__18.Cells[2].Value = Get_Parameter_Type_Name(Parameter__5.Param_Type);
-                                    Check_Row__18.Cells[3].Value = lastValue__36;
-                                    Check_Row__18.Cells[4].Value = Event_Real_Date_And_Time__15;
-                                    Check_Row__18.Cells[5].Value = Get_Parameter_Report_Type_Name(Type_Flag__9);
+									Parameters_Display_Res = Parameters_Events_Grid.Rows.Add();
+									Check_Row = Parameters_Events_Grid.Rows[Parameters_Display_Res];
+                                    Check_Row.Cells[0].Value = (Parameter.Param_ID).ToString("X");
+                                    Check_Row.Cells[1].Value = Parameter.Param_Name;
+                                    Check_Row.Cells[2].Value = Get_Parameter_Type_Name(Parameter.Param_Type);
+                                    Check_Row.Cells[3].Value = lastValue;
+                                    Check_Row.Cells[4].Value = Event_Real_Date_And_Time;
+                                    Check_Row.Cells[5].Value = Get_Parameter_Report_Type_Name(Type_Flag);
 
-                                    Parameters_Events_Grid.CurrentCell = Parameters_Events_Grid.Rows[Check_Row__18.Index].Cells[0];
-                                    Check_For_Max_Items__22 = Parameters_Events_Grid.RowCount;
-                                    Total_Parameters_Event_Count_Label.Text = Check_For_Max_Items__22.ToString(); 
+                                    Parameters_Events_Grid.CurrentCell = Parameters_Events_Grid.Rows[Check_Row.Index].Cells[0];
+                                    Check_For_Max_Items = Parameters_Events_Grid.RowCount;
+                                    Total_Parameters_Event_Count_Label.Text = Check_For_Max_Items.ToString(); 
 
 								}
 								else
 								{
-                                    Check_Row__18.Cells[3].Value = lastValue__36;
-                                    Check_Row__18.Cells[4].Value = Event_Real_Date_And_Time__15;
-                                    Check_Row__18.Cells[5].Value = Get_Parameter_Report_Type_Name(Type_Flag__9);
+                                    Check_Row.Cells[3].Value = lastValue;
+                                    Check_Row.Cells[4].Value = Event_Real_Date_And_Time;
+                                    Check_Row.Cells[5].Value = Get_Parameter_Report_Type_Name(Type_Flag);
 								}
 
                                 // The row colour follows the report type of the latest event, so
                                 // an updated row takes the colour of its last event.
-                                Color_Object__26 = Get_Parameter_Row_Color_According_To_Message_Type(Type_Flag__9);
-								Check_Row__18.DefaultCellStyle.BackColor = Color_Object__26;
+                                Color_Object = Get_Parameter_Row_Color_According_To_Message_Type(Type_Flag);
+								Check_Row.DefaultCellStyle.BackColor = Color_Object;
 								}
 
 								Parameters_Events_Grid.Refresh();
@@ -463,7 +463,7 @@ namespace CAN_Engine_Config
                             //-----------------------------------------------------------
                             //	There was aproblem in the files. Add to the error counter
                             //-----------------------------------------------------------
-                            Orders_Error__33++;
+                            Orders_Error++;
 						}
 					}
 				}
@@ -475,17 +475,17 @@ namespace CAN_Engine_Config
 
                         // The total sums fault rows with the rule, parameter and histogram record
                         // counters, so the figure counts records decoded rather than rows shown.
-                        if (Fault_Codes_Grid.RowCount + Rule_Params_Counter__21 + Rule_Parms_Num__20 + Histogram_Params_Counter__22 == 0)
+                        if (Fault_Codes_Grid.RowCount + Rule_Params_Counter + Rule_Parms_Num + Histogram_Params_Counter == 0)
 						{
 							System.Windows.Forms.MessageBox.Show("There is no valid data in the file. The file cannot be processed.", "Simple eData Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 						}
-                        else if (Fault_Codes_Grid.RowCount + Rule_Params_Counter__21 + Rule_Parms_Num__20 + Histogram_Params_Counter__22 > 0 & Orders_Error__33 > 0)
+                        else if (Fault_Codes_Grid.RowCount + Rule_Params_Counter + Rule_Parms_Num + Histogram_Params_Counter > 0 & Orders_Error > 0)
 						{
-							System.Windows.Forms.MessageBox.Show("The file was processed successfully. It contains " + (Fault_Codes_Grid.RowCount + Rule_Params_Counter__21 + Rule_Parms_Num__20 + Histogram_Params_Counter__22).ToString() + " events" + " and " + Orders_Error__33.ToString() + " errors.", "Simple eData Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+							System.Windows.Forms.MessageBox.Show("The file was processed successfully. It contains " + (Fault_Codes_Grid.RowCount + Rule_Params_Counter + Rule_Parms_Num + Histogram_Params_Counter).ToString() + " events" + " and " + Orders_Error.ToString() + " errors.", "Simple eData Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 						}
-                        else if (Fault_Codes_Grid.RowCount + Rule_Params_Counter__21 + Rule_Parms_Num__20 + Histogram_Params_Counter__22 > 0 & Orders_Error__33 == 0)
+                        else if (Fault_Codes_Grid.RowCount + Rule_Params_Counter + Rule_Parms_Num + Histogram_Params_Counter > 0 & Orders_Error == 0)
 						{
-							System.Windows.Forms.MessageBox.Show("The file was processed successfully. It contains: " + "\n\r" + Rule_Parms_Num__20.ToString() + " parameters events " + "\n\r" + Rule_Params_Counter__21.ToString() + " rules events " + "\n\r" + Histogram_Params_Counter__22.ToString() + " histograms events " + "\n\r"  + Fault_Codes_Grid.RowCount.ToString() + " DTC events", "Simple eData", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+							System.Windows.Forms.MessageBox.Show("The file was processed successfully. It contains: " + "\n\r" + Rule_Parms_Num.ToString() + " parameters events " + "\n\r" + Rule_Params_Counter.ToString() + " rules events " + "\n\r" + Histogram_Params_Counter.ToString() + " histograms events " + "\n\r"  + Fault_Codes_Grid.RowCount.ToString() + " DTC events", "Simple eData", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 						}
 			}
 
@@ -545,11 +545,11 @@ namespace CAN_Engine_Config
 										// short line simply yields false.
 										if (CAN_Mssages[res + 1] == "0")
 										{
-											Int16 Message_Type__10 = (short)(System.Convert.ToInt16(CAN_Mssages[res + 2]));
+											Int16 Message_Type = System.Convert.ToInt16(CAN_Mssages[res + 2]);
 
                                             // Only these message types are accepted; the same list
                                             // is handled by the event loop in Open_Events_File.
-                                            if (Message_Type__10 == 404 | Message_Type__10 == 405 | Message_Type__10 == 406 | Message_Type__10 == 407 | Message_Type__10 == 415 | Message_Type__10 == 408 | Message_Type__10 == 409 | Message_Type__10 == 413 | Message_Type__10 == 418 | Message_Type__10 == 419 | Message_Type__10 == 422)
+                                            if (Message_Type == 404 | Message_Type == 405 | Message_Type == 406 | Message_Type == 407 | Message_Type == 415 | Message_Type == 408 | Message_Type == 409 | Message_Type == 413 | Message_Type == 418 | Message_Type == 419 | Message_Type == 422)
 											{
                                                 if (CAN_Mssages[res + 3] == "0" | CAN_Mssages[res + 3] == "1")
                                                 {
@@ -576,7 +576,7 @@ namespace CAN_Engine_Config
                                                             // the scan continues from the next field.
                                                             if (Temp_Message!=null && Temp_Message.Count>0)
                                                             {
-                                                                Result_Message_Type = Message_Type__10;
+                                                                Result_Message_Type = Message_Type;
                                                                 return true;
                                                             }
                                                         }
@@ -608,24 +608,24 @@ namespace CAN_Engine_Config
 
                     // The IData format puts the message in the first quoted section; the fields
                     // inside are split on commas, field 1 is the type and field 6 the data.
-                    string[] Element__3 =  Original_Data.Trim().Split(separating);
+                    string[] Element =  Original_Data.Trim().Split(separating);
 
-                    if (Element__3.Length >= 3)
+                    if (Element.Length >= 3)
                     {
                         char[] Doseparating = new char[] { ',' };
 
-                        string[] DoubleElement__5 = Element__3[1].Split(Doseparating);
+                        string[] DoubleElement = Element[1].Split(Doseparating);
 
-                        if (DoubleElement__5.Length >= 7)
+                        if (DoubleElement.Length >= 7)
                         {
                             try
                             {
-                                Int16 Message_Type__9 = System.Convert.ToInt16(DoubleElement__5[1]);
+                                Int16 Message_Type = System.Convert.ToInt16(DoubleElement[1]);
 
-                                if (Message_Type__9 ==404 | Message_Type__9 == 405 | Message_Type__9 == 406 | Message_Type__9 == 407 | Message_Type__9 == 415 | Message_Type__9 == 408 | Message_Type__9 == 409 | Message_Type__9 == 413 | Message_Type__9 == 418 | Message_Type__9 == 419 | Message_Type__9 == 422)
+                                if (Message_Type ==404 | Message_Type == 405 | Message_Type == 406 | Message_Type == 407 | Message_Type == 415 | Message_Type == 408 | Message_Type == 409 | Message_Type == 413 | Message_Type == 418 | Message_Type == 419 | Message_Type == 422)
                                 {                    
                                     
-                                    System.Collections.Generic.List<byte> Temp_Message = INCOMING_MESSAGE_PARSER.Message_Parser_Class.Get_Binary_Data_List(DoubleElement__5[6]);
+                                    System.Collections.Generic.List<byte> Temp_Message = INCOMING_MESSAGE_PARSER.Message_Parser_Class.Get_Binary_Data_List(DoubleElement[6]);
 
                                     // The output list is set even when the method returns false,
                                     // so callers must rely on the return value, not on the list.
@@ -633,7 +633,7 @@ namespace CAN_Engine_Config
 
                                     if (Temp_Message != null && Temp_Message.Count > 0)
                                     {
-                                        Result_Message_Type = Message_Type__9;
+                                        Result_Message_Type = Message_Type;
                                         return true;
                                     }
 
