@@ -22,19 +22,6 @@ static class Module1
     public static byte rx_led_on;
     public static byte tx_led_on;
 
-    // The "Use Specific Device ID" value: the ID every queued command carries, 0 when unchecked.
-    public static byte fzr
-    {
-        get { return GLOBALS.global.Device_ID; }
-        set { GLOBALS.global.Device_ID = value; }
-    }
-
-    public static byte logging_mode
-    {
-        get { return GLOBALS.global.Device_ID; }
-        set { GLOBALS.global.Device_ID = value; }
-    }
-
     private static string Cached_Path;
     private static DateTime Cached_Time;
     private static List<KeyValuePair<string, List<string>>> Cached_Sections;

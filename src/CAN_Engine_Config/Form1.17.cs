@@ -801,21 +801,21 @@ namespace CAN_Engine_Config
 
         private void chkForceDeviceID_CheckedChanged(object sender, EventArgs e)
         {
-            // fzr is 0 whenever forcing is off. Otherwise it holds the current device ID, and both
+            // Device_ID is 0 whenever forcing is off. Otherwise it holds the current device ID, and both
             // handlers apply the same rule so either change keeps it in step.
-            Module1.fzr = 0;
+            GLOBALS.global.Device_ID = 0;
             if (chkForceDeviceID.Checked == true)
             {
-                Module1.fzr = (byte)Device_ID_Numeric.Value;
+                GLOBALS.global.Device_ID = (byte)Device_ID_Numeric.Value;
             }
         }
 
         private void Device_ID_Numeric_ValueChanged(object sender, EventArgs e)
         {
-            Module1.fzr = 0;
+            GLOBALS.global.Device_ID = 0;
             if (chkForceDeviceID.Checked == true)
             {
-                Module1.fzr = (byte)Device_ID_Numeric.Value;
+                GLOBALS.global.Device_ID = (byte)Device_ID_Numeric.Value;
             }
         }
 

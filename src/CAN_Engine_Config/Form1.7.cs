@@ -272,11 +272,11 @@ namespace CAN_Engine_Config
             GetAvailableComPorts();
             Reset_Communication_Variabels();
 
-            Module1.logging_mode = 0; 
-            // With the force option checked, the chosen device ID goes into logging_mode, and the
+            GLOBALS.global.Device_ID = 0; 
+            // With the force option checked, the chosen device ID goes into Device_ID, and the
             // cast keeps the low 8 bits.
             if (chkForceDeviceID.Checked == true)
-                Module1.logging_mode = (byte) Device_ID_Numeric.Value;
+                GLOBALS.global.Device_ID = (byte) Device_ID_Numeric.Value;
             
             ConnectButton.Enabled = true;
             ComComboBox.Enabled = true;
