@@ -406,18 +406,17 @@ namespace CAN_Engine_Config
                         // Check if the parameter is not exists in the Const_Set, then the parameter will be not visible in the Parameter_Grid
                         TempParameter = Convert.ToUInt16((string)dr.Cells[1].Value, 16);
                         Boolean paramExist = false;
-                        String str1 = "";
-                        String str2 = str1;
-                        String str3 = str1;
+                        String Parameter_Name_Text = "";
+                        String Search_Text = "";
 
                         for (i = 0; i < TempObject.Parameters_List.Count; i++)
                         {
                             // searching in equal parameters in the IDs and the search text in the parameter name
                             if (TempParameter == TempObject.Parameters_List[i].Parameter_ID)
                             {
-                                str2 = TempObject.Parameters_List[i].Parameter_Name.ToUpper();
-                                str3 = textBox1.Text.ToUpper();
-                                if (str2.Contains(str3))
+                                Parameter_Name_Text = TempObject.Parameters_List[i].Parameter_Name.ToUpper();
+                                Search_Text = textBox1.Text.ToUpper();
+                                if (Parameter_Name_Text.Contains(Search_Text))
                                 {
                                     paramExist = true;
                                     break;
@@ -518,14 +517,13 @@ namespace CAN_Engine_Config
 
                                 try
                                 {
-                                    String str1 = "";
-                                    String str2 = str1;
-                                    String str3 = str1;
+                                    String Parameter_Name_Text = "";
+                                    String Search_Text = "";
 
-                                    str2 = (Constants_Parameters_List[i].Parameter_Name).ToUpper();
-                                    str3 = (textBox4.Text).ToUpper();
+                                    Parameter_Name_Text = (Constants_Parameters_List[i].Parameter_Name).ToUpper();
+                                    Search_Text = (textBox4.Text).ToUpper();
 
-                                    if(str2.Contains(str3))
+                                    if(Parameter_Name_Text.Contains(Search_Text))
                                         Rules_Params_List_Box.Items.Add(Constants_Parameters_List[i].Parameter_Name);
                                 }
                                 catch (Exception ex)
@@ -566,16 +564,15 @@ namespace CAN_Engine_Config
                         {
                             try
                             {
-                                String str1 = "";
-                                String str2 = str1;
-                                String str3 = str1;
+                                String Parameter_Name_Text = "";
+                                String Search_Text = "";
 
                                 // The search is case-insensitive; an empty search box matches
                                 // every name.
-                                str2 = (Constants_Parameters_List[i].Parameter_Name).ToUpper();
-                                str3 = (textBox4.Text).ToUpper();
+                                Parameter_Name_Text = (Constants_Parameters_List[i].Parameter_Name).ToUpper();
+                                Search_Text = (textBox4.Text).ToUpper();
 
-                                if (str2.Contains(str3))
+                                if (Parameter_Name_Text.Contains(Search_Text))
                                     Rules_Params_List_Box.Items.Add(Constants_Parameters_List[i].Parameter_Name);
                             }
                             catch (Exception ex)
