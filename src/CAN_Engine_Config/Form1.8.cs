@@ -240,19 +240,19 @@ namespace CAN_Engine_Config
                     // an empty list.
                     if ((All_Binary_Results_List.Count > 0) && (Variable_Data_List_Position < All_Binary_Results_List.Count))
                     {
-                        // Position only moves forward, by 24 per record. If the total is not a
-                        // multiple of 24, the last record is read past the end, and what that
+                        // Position only moves forward, by 22 per record. If the total is not a
+                        // multiple of 22, the last record is read past the end, and what that
                         // yields depends on Get_Next_Data.
                         do
                         {
                             Parameter_To_Add = new Parameter_Struct();
-                            // Each parameter record is 24 bytes: a 2-byte ID at the record start,
+                            // Each parameter record is 22 bytes: a 2-byte ID at the record start,
                             // then the interval 20 bytes later; the 18 bytes in between are
                             // skipped and every other field is set to zero.
                             Parameter_ID = (UInt16)Get_Next_Data(All_Binary_Results_List, Variable_Data_List_Position, 2);
                             // Jump from the ID to the interval field. For a record at position 0
                             // the ID is read at 0 and 1, the interval at 20 and 21, and the next
-                            // record starts at 24.
+                            // record starts at 22.
                             Variable_Data_List_Position = Variable_Data_List_Position + 20;
 
                             Parameter_To_Add.Parameter_ID = Parameter_ID;
