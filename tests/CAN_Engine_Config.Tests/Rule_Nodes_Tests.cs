@@ -16,7 +16,7 @@ namespace CAN_Engine_Config.Tests
         [Fact]
         public void Sample_Rule_Tree_Gives_Its_Binary_And_Equation_Text()
         {
-            // The sample rule of Form1.11.cs (Fill_Rules_For_Debug).
+            // The sample rule of Form1.Rule_Equations.cs (Fill_Rules_For_Debug).
             var Tree = Node(new CanEngine_Op_Or(),
                 Node(new CanEngine_Op_Less_Equall(),
                     Node(new CanEngine_Op_Multiply(),
