@@ -443,7 +443,6 @@ namespace CAN_Engine_Config
         private void btnSetParamsToDevice_Click(object sender, EventArgs e)
         {
             string Time_In_Milliseconds_For_Setting_Parameters = txtParametersIntervals.Text;
-            bool exist = true;
             int Interval_Value;
 
             // The interval must be non-empty and greater than zero. Values above 65000 are refused
@@ -474,7 +473,7 @@ namespace CAN_Engine_Config
                                     {
                                         // Only event rows that are visible take part. Rows hidden
                                         // by filtering are skipped.
-                                        if (Grid_Params_Events.Visible == exist)
+                                        if (Grid_Params_Events.Visible)
                                         {
                                             string Soft_Key_Param_Name = (string)(Parameters_Grid[1, Grid_Params.Index].Value);
                                             string Soft_Key_Param_Name_Event_Grid = (string)(Parameters_Events_Grid[0, Grid_Params_Events.Index].Value);

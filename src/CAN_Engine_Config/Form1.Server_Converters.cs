@@ -165,7 +165,6 @@ namespace CAN_Engine_Config
         /// </param>
         private void Parameters_Events_Grid_SelectionChanged(System.Object sender, System.EventArgs e)
         {
-            System.Boolean Value = true;
             Int32 lblValue = 0;
 
             try
@@ -174,10 +173,10 @@ namespace CAN_Engine_Config
                 // is not checked. Selecting three cells in one row still adds 1.
                 foreach (DataGridViewRow rows in Parameters_Events_Grid.Rows)
                 {
-                    if (rows.Cells[0].Selected == Value ||
-                        rows.Cells[1].Selected == Value ||
-                        rows.Cells[3].Selected == Value ||
-                        rows.Cells[4].Selected == Value)
+                    if (rows.Cells[0].Selected ||
+                        rows.Cells[1].Selected ||
+                        rows.Cells[3].Selected ||
+                        rows.Cells[4].Selected)
                     {
                         lblValue = lblValue + 1;
                     }
@@ -310,7 +309,6 @@ namespace CAN_Engine_Config
         /// </param>
         private void copyToFileToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
-            System.Boolean Value = true;
             // An empty grid skips the dialog completely and shows an information message instead.
             if (this.Parameters_Events_Grid.Rows.Count > 0)
             {
@@ -343,12 +341,12 @@ namespace CAN_Engine_Config
                             // Only rows left visible by the report filter, and with a selected
                             // cell in column 0, 1, 3 or 4, are written. Hidden rows are skipped
                             // even if selected.
-                            if (rows.Visible == Value)
+                            if (rows.Visible)
                             {
-                                if (rows.Cells[0].Selected == Value ||
-                                    rows.Cells[1].Selected == Value ||
-                                    rows.Cells[3].Selected == Value ||
-                                    rows.Cells[4].Selected == Value)
+                                if (rows.Cells[0].Selected ||
+                                    rows.Cells[1].Selected ||
+                                    rows.Cells[3].Selected ||
+                                    rows.Cells[4].Selected)
                                 {
                                     // Cell values are joined with commas and nothing is quoted or
                                     // escaped. A value that holds a comma adds an extra CSV
@@ -422,7 +420,6 @@ namespace CAN_Engine_Config
         /// </param>
         private void sumValuesToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
-            System.Boolean Value = true;
             if (this.Parameters_Events_Grid.Rows.Count > 0)
             {
                 double Sum = 0;
@@ -431,12 +428,12 @@ namespace CAN_Engine_Config
                 {
                     foreach (DataGridViewRow rows in Parameters_Events_Grid.Rows)
                     {
-                        if (rows.Visible == Value)
+                        if (rows.Visible)
                         {
-                            if (rows.Cells[0].Selected == Value ||
-                                rows.Cells[1].Selected == Value ||
-                                rows.Cells[3].Selected == Value ||
-                                rows.Cells[4].Selected == Value)
+                            if (rows.Cells[0].Selected ||
+                                rows.Cells[1].Selected ||
+                                rows.Cells[3].Selected ||
+                                rows.Cells[4].Selected)
                             {
                                 if (Show_Values_In_Hex_Format.Checked == false)
                                 {
@@ -493,7 +490,6 @@ namespace CAN_Engine_Config
         /// </param>
         private void txtReportFilter_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            System.Boolean Value = true;
             System.Int32 lblValue = 0;
             // Filtering runs only when Enter is pressed. Any other key skips the loop and still
             // sets the label to 0 below.
@@ -533,7 +529,7 @@ namespace CAN_Engine_Config
 
                                 // This count checks only columns 0 and 1, unlike the selection
                                 // handler, which also checks columns 3 and 4.
-                                if (rows.Cells[0].Selected == Value || rows.Cells[1].Selected == Value)
+                                if (rows.Cells[0].Selected || rows.Cells[1].Selected)
                                 {
                                     lblValue = lblValue + 1;
                                 }
@@ -1306,7 +1302,6 @@ namespace CAN_Engine_Config
         /// </summary>
         private void ConvertDiagnostic(List<byte> Data_List)
         {
-            System.Boolean Value = true;
             Message_Parser_Class Type_400_400_Message_Parser = new Message_Parser_Class();
             System.Byte Star = 0;
             if (this.Star_Link_Type_Combo.SelectedIndex == 1)
@@ -1331,7 +1326,7 @@ namespace CAN_Engine_Config
                 {
                     // While a diagnostics test runs, results go to the test display. Otherwise the
                     // exchange is closed and the result opens in its own dialog.
-                    if (TestDiagnosticsFlag == Value)
+                    if (TestDiagnosticsFlag)
                     {
                         this.TestDiagnosticsShow(
                             Type_400_400_Message_Parser.Binary_Result_List[0],

@@ -440,7 +440,6 @@ namespace CAN_Engine_Config
             int selectedCount = 0;
             try
             {
-                bool flag = true;
                 IEnumerator enumerator = ((IEnumerable)Rules_Events_Grid.Rows).GetEnumerator();
                 try
                 {
@@ -449,7 +448,7 @@ namespace CAN_Engine_Config
                         DataGridViewRow dataGridViewRow = (DataGridViewRow)enumerator.Current;
                         // A row counts once if any of columns 0, 1, 3 or 5 is selected, no matter
                         // how many of its cells are selected.
-                        if (dataGridViewRow.Cells[0].Selected == flag || dataGridViewRow.Cells[1].Selected == flag || dataGridViewRow.Cells[3].Selected == flag || dataGridViewRow.Cells[5].Selected == flag)
+                        if (dataGridViewRow.Cells[0].Selected || dataGridViewRow.Cells[1].Selected || dataGridViewRow.Cells[3].Selected || dataGridViewRow.Cells[5].Selected)
                         {
                             selectedCount = selectedCount + 1;
                         }
@@ -483,7 +482,6 @@ namespace CAN_Engine_Config
         
         private void sumValuesToolStripMenuItem1_Click(Object sender, EventArgs e)
         {
-            bool flag = true;
             if (Rules_Events_Grid.Rows.Count > 0)
             {
                 double sum = 0.0;
@@ -495,7 +493,7 @@ namespace CAN_Engine_Config
                         DataGridViewRow dataGridViewRow = (DataGridViewRow)enumerator.Current;
                         // Hidden rows are skipped even when selected, so filtered-out rules are
                         // never summed.
-                        if (dataGridViewRow.Visible == flag && (dataGridViewRow.Cells[0].Selected == flag || dataGridViewRow.Cells[1].Selected == flag || dataGridViewRow.Cells[3].Selected == flag || dataGridViewRow.Cells[5].Selected == flag))
+                        if (dataGridViewRow.Visible && (dataGridViewRow.Cells[0].Selected || dataGridViewRow.Cells[1].Selected || dataGridViewRow.Cells[3].Selected || dataGridViewRow.Cells[5].Selected))
                         {
                             // Column 3 holds the value; an empty cell converts to 0, and
                             // non-numeric text throws out of the handler.
