@@ -935,8 +935,7 @@ namespace CAN_Engine_Config
                                 Dr.Cells[4].Value = Real_Date_Time_Value;
                                 Dr.Cells[5].Value = Get_Parameter_Report_Type_Name(CurrentLine);
                                 Parameters_Events_Grid.CurrentCell = Parameters_Events_Grid.Rows[Dr.Index].Cells[0];
-                                UInt32 dd = (UInt32)Parameters_Events_Grid.RowCount;
-                                Total_Parameters_Event_Count_Label.Text = dd.ToString();
+                                Total_Parameters_Event_Count_Label.Text = Parameters_Events_Grid.RowCount.ToString();
                             }
                             else
                             {

@@ -20,14 +20,14 @@ namespace CAN_Engine_Config
 
             // The adapter flag is read from the combo box at the moment of the call, so switching
             // adapter type changes how the same text is matched and parsed.
-            byte Use_Adapter_Byte = (byte)((Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0);
+            byte Use_Adapter_Byte = (Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0;
             if (Message_Parser.Check_If_Message_Is_Match((int)MESSAGE_COMMUNICATION.INCOMING_MESSAGE_TYPE.CAN_IDX_COMMUNICATION, Data_List, Use_Adapter_Byte > 0))
             {
                 // The acknowledgement goes out as soon as the message type matches, before the
                 // body is parsed, so it is sent even if parsing fails afterwards.
                 ENET3.Send_ACK_Or_NCK(PortConection, true);
 
-                Use_Adapter_Byte = (byte)((Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0);
+                Use_Adapter_Byte = (Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0;
                 if (Message_Parser.Try_To_Parse_Message(Data_List, false, Use_Adapter_Byte > 0))
                 {
                     if (Message_Parser.Binary_Result_List.Count >= 3)
@@ -143,10 +143,10 @@ namespace CAN_Engine_Config
             Message_Parser_Class Message_Parser = new Message_Parser_Class();
             UInt16 Car_ID;
 
-            byte Use_Adapter_Byte = (byte)((Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0);
+            byte Use_Adapter_Byte = (Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0;
             if (Message_Parser.Check_If_Message_Is_Match((int)MESSAGE_COMMUNICATION.INCOMING_MESSAGE_TYPE.VEHICLE_TYPE_COMMUNICATION, Data_List, Use_Adapter_Byte > 0))
             {
-                Use_Adapter_Byte = (byte)((Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0);
+                Use_Adapter_Byte = (Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0;
                 if (Message_Parser.Try_To_Parse_Message(Data_List, true, Use_Adapter_Byte > 0))
                 {
                     if (Message_Parser.Binary_Result_List.Count >= 2)
@@ -427,7 +427,7 @@ namespace CAN_Engine_Config
             {
                 try
                 {
-                    byte Use_Adapter_Byte = (byte)((Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0);
+                    byte Use_Adapter_Byte = (Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0;
                     // false selects ASCII output. The string is only shown in the text box and not
                     // sent to the port.
                     string Change_ID_Command_In_String = Message_Builder.ChangeID_Command(FromDevice, ToDevice, Global_Params.Get_Params_As_Binary_List(), false/*ASCII*/, Use_Adapter_Byte > 0);
@@ -867,7 +867,7 @@ namespace CAN_Engine_Config
             try
             {
                 byte Device_ID = (byte)Device_ID_Numeric.Value;
-                byte Use_Adapter_Byte = (byte)((Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0);
+                byte Use_Adapter_Byte = (Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0;
                 string Diagnostic_Command_In_String = Message_Builder.Diagnostic_Command(false, Use_Adapter_Byte > 0, Device_ID);
                 rtbCreateDiagnostic.Text = Diagnostic_Command_In_String;
             }
@@ -880,7 +880,7 @@ namespace CAN_Engine_Config
         private void btnFmsCommand_Click(object sender, EventArgs e)
         {
             byte Device_ID = (byte)Device_ID_Numeric.Value;
-            byte Use_Adapter_Byte = (byte)((Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0);
+            byte Use_Adapter_Byte = (Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0;
             string FMS_Command_In_String = Message_Builder.FMS_Command(false, Use_Adapter_Byte > 0, Device_ID);
             rtbCreateFMS.Text = FMS_Command_In_String;
         }
@@ -888,7 +888,7 @@ namespace CAN_Engine_Config
         private void btnIdxCommand_Click(object sender, EventArgs e)
         {
             byte Device_ID = (byte)Device_ID_Numeric.Value;
-            byte Use_Adapter_Byte = (byte)((Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0);
+            byte Use_Adapter_Byte = (Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0;
             string IDX_Command_In_String = Message_Builder.IDX_Command(false, Use_Adapter_Byte > 0, Device_ID);
             rtbCreateIDX.Text = IDX_Command_In_String;
         }
@@ -896,7 +896,7 @@ namespace CAN_Engine_Config
         private void btnMinusCommand_Click(object sender, EventArgs e)
         {
             byte Device_ID = (byte)Device_ID_Numeric.Value;
-            byte Use_Adapter_Byte = (byte)((Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0);
+            byte Use_Adapter_Byte = (Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0;
             string Minus_Command_In_String = Message_Builder.Minus_Command(false, Use_Adapter_Byte > 0, Device_ID, GetMinusTime());
             rtbCreateMinus.Text = Minus_Command_In_String;
         }

@@ -80,7 +80,7 @@ namespace CAN_Engine_Config
 					// the error counter.
 					if (Get_Event_From_Log_File(current_log, ref Res_Message_Data_List, ref Type_Flag))
 					{
-                        InData_Type = (byte)((Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0);
+                        InData_Type = (Star_Link_Type_Combo.SelectedIndex == 1) ? (byte)1 : (byte)0;
                         Event_Real_Date_And_Time = Get_Event_Real_Date_And_Time(current_log, (InData_Type!=0));
 						try
 						{
