@@ -29,7 +29,7 @@ namespace CAN_Engine_Config
 
             // Type 425 is the CAN ID scan result. The ACK is sent before parsing, so a message
             // that matches but fails to parse has already been acknowledged.
-            if (MParser.Check_If_Message_Is_Match(425, Data_List, Convert.ToBoolean(Device_Status)))
+            if (MParser.Check_If_Message_Is_Match((int)MESSAGE_COMMUNICATION.INCOMING_MESSAGE_TYPE.CAN_IDX_COMMUNICATION, Data_List, Convert.ToBoolean(Device_Status)))
             {
                 /*Send ack*/
                 ENET3.Send_ACK_Or_NCK(PortConection, true);
@@ -239,7 +239,7 @@ namespace CAN_Engine_Config
                 {
                     Device_Status = Star_Link_Type_Combo.SelectedIndex == 1 ? (byte)1 : (byte)0;
 
-                    if (MParser.Check_If_Message_Is_Match(416, Data_List, Convert.ToBoolean(Device_Status)))
+                    if (MParser.Check_If_Message_Is_Match((int)MESSAGE_COMMUNICATION.INCOMING_MESSAGE_TYPE.VEHICLE_TYPE_COMMUNICATION, Data_List, Convert.ToBoolean(Device_Status)))
                     {
                         /*Send ack*/
                         ENET3.Send_ACK_Or_NCK(PortConection, true);
