@@ -129,12 +129,12 @@ namespace CAN_Engine_Config
                     MessageBox.Show("Scan Finished With " + temp + " IDs, Baudrate=" + BaudRateString,
                                     "Simple eData Msg", MessageBoxButtons.OK, MessageBoxIcon.None);
 
-                    return new Process_Message_Result(1, "", MessageBoxIcon.Asterisk);
+                    return new Process_Message_Result(GOT_DATA, "", MessageBoxIcon.Asterisk);
                 }
             }
 
             // Returns 5 when the message is not a 425, or does not parse.
-            return new Process_Message_Result(5, "", MessageBoxIcon.Asterisk);
+            return new Process_Message_Result(Dont_Continue_Message_Handling, "", MessageBoxIcon.Asterisk);
         }
 
         private Process_Message_Result Process_Recieved_CanMSGXResult_Message(List<byte> Data_List, [MarshalAs(UnmanagedType.U1)] bool User_Request)
@@ -180,11 +180,11 @@ namespace CAN_Engine_Config
                     }
                     MessageBox.Show("Scan Finished With " + s1 + " Data Bytes", "Simple eData Msg", MessageBoxButtons.OK, MessageBoxIcon.None);
 
-                    return new Process_Message_Result(1, "", MessageBoxIcon.Asterisk);
+                    return new Process_Message_Result(GOT_DATA, "", MessageBoxIcon.Asterisk);
                 }
             }
 
-            return new Process_Message_Result(5, "", MessageBoxIcon.Asterisk);
+            return new Process_Message_Result(Dont_Continue_Message_Handling, "", MessageBoxIcon.Asterisk);
         }
         private Process_Message_Result Process_Recieved_CanDisconnected_Message(List<byte> Data_List, [MarshalAs(UnmanagedType.U1)] bool User_Request)
         {
@@ -196,7 +196,7 @@ namespace CAN_Engine_Config
                 ENET3.Send_ACK_Or_NCK(PortConection, true);
                 /************/
                 MessageBox.Show("Canbus Disconnected Message", "Simple eData Msg", MessageBoxButtons.OK, MessageBoxIcon.None);
-                return new Process_Message_Result(1, "", MessageBoxIcon.Asterisk);
+                return new Process_Message_Result(GOT_DATA, "", MessageBoxIcon.Asterisk);
             }
 
             // Returns 0 for a non-match here, where the other handlers return 5.
@@ -220,7 +220,7 @@ namespace CAN_Engine_Config
 
                 Send_Command_Timeout_Timer = 125;
                 Send_Command_Total_Retries = 0;
-                return new Process_Message_Result(5, "", MessageBoxIcon.Asterisk);
+                return new Process_Message_Result(Dont_Continue_Message_Handling, "", MessageBoxIcon.Asterisk);
 
             }
             else
@@ -233,7 +233,7 @@ namespace CAN_Engine_Config
                     ENET3.Send_ACK_Or_NCK(PortConection, true);
                     /************/
 
-                    return new Process_Message_Result(3, "The vehicle type is not defined in the device.", MessageBoxIcon.Error);
+                    return new Process_Message_Result(COMM_ERROR, "The vehicle type is not defined in the device.", MessageBoxIcon.Error);
                 }
                 else
                 {
@@ -259,19 +259,19 @@ namespace CAN_Engine_Config
                             if (Set_Car_Category_And_Car_Type_ComboBox_According_To_Received_Car_ID(Current_Car_ID))
                             {
 
-                                return new Process_Message_Result(1, "Succsessfully Finished To Load Car Type From Device.", MessageBoxIcon.Asterisk);
+                                return new Process_Message_Result(GOT_DATA, "Succsessfully Finished To Load Car Type From Device.", MessageBoxIcon.Asterisk);
 
                             }
                             else
                             {
-                                return new Process_Message_Result(3, "The vehicle type is not defined in the device.", MessageBoxIcon.Error);
+                                return new Process_Message_Result(COMM_ERROR, "The vehicle type is not defined in the device.", MessageBoxIcon.Error);
                             }
 
                         }
                     }
                 }
             }
-            return new Process_Message_Result(5, "", MessageBoxIcon.Asterisk);
+            return new Process_Message_Result(Dont_Continue_Message_Handling, "", MessageBoxIcon.Asterisk);
         }
 
         private string Get_Next_String_Data(List<byte> Data_List, int Start_Pos, int Total_Data_Bytes)
@@ -320,7 +320,7 @@ namespace CAN_Engine_Config
 
                 Send_Command_Timeout_Timer = 125;
                 Send_Command_Total_Retries = 0;
-                return new Process_Message_Result(5, "", MessageBoxIcon.Asterisk);
+                return new Process_Message_Result(Dont_Continue_Message_Handling, "", MessageBoxIcon.Asterisk);
 
             }
             else
@@ -332,7 +332,7 @@ namespace CAN_Engine_Config
                     ENET3.Send_ACK_Or_NCK(PortConection, true);
                     /************/
 
-                    return new Process_Message_Result(3, "The are no fault codes in the device buffer.", MessageBoxIcon.Error);
+                    return new Process_Message_Result(COMM_ERROR, "The are no fault codes in the device buffer.", MessageBoxIcon.Error);
                 }
                 else
                 {
@@ -454,14 +454,14 @@ namespace CAN_Engine_Config
 
                                 Fault_Codes_Events_Data_List.Clear();
 
-                                return new Process_Message_Result(1, "Succsessfully Finished To Load Exist Fault Codes From Device.", MessageBoxIcon.Asterisk);
+                                return new Process_Message_Result(GOT_DATA, "Succsessfully Finished To Load Exist Fault Codes From Device.", MessageBoxIcon.Asterisk);
                             }
                         }
                     }
                 }
             }
 
-            return new Process_Message_Result(5, "", MessageBoxIcon.Asterisk);
+            return new Process_Message_Result(Dont_Continue_Message_Handling, "", MessageBoxIcon.Asterisk);
         }
 
         private string Get_Parameter_Fixed_Value_To_Shoe(UInt16 ParameterID, UInt32 Value)
