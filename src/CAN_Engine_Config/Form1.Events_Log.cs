@@ -728,11 +728,10 @@ namespace CAN_Engine_Config
         {
             bool display = true;
             string strParamInterval = txtParametersIntervals.Text;
-            // Convert.ToInt32 can still throw on a number too large for an int, since the key
-            // filter limits characters but not length.
-            if (strParamInterval.Length > 0 && Convert.ToInt32(strParamInterval)>0)
+            int Interval_Value;
+            if (strParamInterval.Length > 0 && int.TryParse(strParamInterval, out Interval_Value) && Interval_Value > 0)
             {
-                if (Convert.ToInt32(strParamInterval) > 65000)
+                if (Interval_Value > 65000)
                 {
                     System.Windows.Forms.MessageBox.Show("The maximum allowed value is 65000.", "eData Monitor", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     return;
