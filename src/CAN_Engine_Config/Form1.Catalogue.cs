@@ -391,7 +391,6 @@ namespace CAN_Engine_Config
         //******************************************************************************
         private void CarsTypesComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Boolean dataType = true;
             GLOBALS.Parameters_Set_Details_Object TempObject = Get_Selected_Car_Settings_And_Parameters();
             Set_Constant_Global_Parameters_Settings_On_GUI(TempObject);
 
@@ -425,12 +424,12 @@ namespace CAN_Engine_Config
                         }
 
                         // Reset the page selection when only used parameters are shown
-                        if (chkShowUsedOnly.Checked == dataType)
+                        if (chkShowUsedOnly.Checked)
                         {
                             cbxSelectPages.SelectedIndex = 0;
                         }
                         // If perameter not exists will be not visible in the list
-                        if (paramExist != dataType)
+                        if (!paramExist)
                         {
                             // IDs 0xFFF1 to 0xFFF4 are the four rule constant rows added by
                             // Add_Rules_Const_Parameters; they stay visible even when the set
@@ -446,7 +445,7 @@ namespace CAN_Engine_Config
                         // Compares object references, so the row is hidden only when the cell
                         // still holds the same "Not In Use" string instance that was stored when
                         // the row was built.
-                        if (chkShowUsedOnly.Checked == dataType && Parameters_Grid.Rows[dr.Index].Cells[3].Value == (object)"Not In Use")
+                        if (chkShowUsedOnly.Checked && Parameters_Grid.Rows[dr.Index].Cells[3].Value == (object)"Not In Use")
                         {
                             Parameters_Grid.Rows[dr.Index].Visible = false;
                         }
@@ -763,7 +762,6 @@ namespace CAN_Engine_Config
 
         private void textBox2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Boolean dst = true;
 
             String cstr = textBox2.Text ;
            
@@ -782,7 +780,7 @@ namespace CAN_Engine_Config
 
                             // The value is written only to visible rows, so it follows the current
                             // search and used-only filters.
-                            if (dr.Visible == dst)
+                            if (dr.Visible)
                             {
                                 try
                                 {

@@ -726,7 +726,6 @@ namespace CAN_Engine_Config
 
         private void btnSetParamsToIntervals_Click(object sender, EventArgs e)
         {
-            bool display = true;
             string strParamInterval = txtParametersIntervals.Text;
             int Interval_Value;
             if (strParamInterval.Length > 0 && int.TryParse(strParamInterval, out Interval_Value) && Interval_Value > 0)
@@ -751,14 +750,14 @@ namespace CAN_Engine_Config
                             {
                                 // Only visible event rows count, so rows hidden by the events
                                 // filter are never copied.
-                                if (logeventGridrow.Visible != display)
+                                if (!logeventGridrow.Visible)
 	                            {
                                     continue;
 	                            }
                                 
                                 // An event row is used when any of its ID, name, value or time
                                 // cells is selected.
-                                if (!(logeventGridrow.Cells[0].Selected == display | logeventGridrow.Cells[1].Selected == display | logeventGridrow.Cells[3].Selected == display | logeventGridrow.Cells[4].Selected == display))
+                                if (!(logeventGridrow.Cells[0].Selected | logeventGridrow.Cells[1].Selected | logeventGridrow.Cells[3].Selected | logeventGridrow.Cells[4].Selected))
                                 {
                                     continue;
                                 }
@@ -798,7 +797,6 @@ namespace CAN_Engine_Config
 
         private void txtEventsFilter_KeyPress(object sender, KeyPressEventArgs e)
         {
-            bool display = true;
             int i = 0;
             if (e.KeyChar == (char)13)
             {
@@ -815,7 +813,7 @@ namespace CAN_Engine_Config
                             Parameters_Events_Grid.Rows[p.Index].DefaultCellStyle.BackColor = newColor;
                             // The counter counts matching rows whose ID or name cell is selected,
                             // and is shown below; on any key other than Enter it is reset to 0.
-                            if (p.Cells[0].Selected == display || p.Cells[1].Selected == display)
+                            if (p.Cells[0].Selected || p.Cells[1].Selected)
                                 ++i;
                         }
                         else
@@ -843,7 +841,6 @@ namespace CAN_Engine_Config
 
         private void button1_Click(object sender, System.EventArgs e)
         {
-            bool visible = true;
             if (TestDiagnosticsFlag)
             {
                 btnStopTestDiagnostics_Click(null, null);
@@ -859,7 +856,7 @@ namespace CAN_Engine_Config
 
             foreach (DataGridViewRow p in Parameters_Grid.Rows)
             {
-                if (p.Visible != visible)
+                if (!p.Visible)
                 {
                     continue;
                 }
@@ -879,7 +876,7 @@ namespace CAN_Engine_Config
 
             foreach (DataGridViewRow p in Parameters_Grid.Rows)
             {
-                if (p.Visible != visible)
+                if (!p.Visible)
                 {
                     continue;
                 }

@@ -112,7 +112,6 @@ namespace CAN_Engine_Config
         /// </summary>
         void Open_Version_File_Button_Click(Object sender, EventArgs e)
         {
-            bool Load_Data_To_Combo = true;
 
             Open_File_Dlg.Title = "Open Version Upgrad File";
             Open_File_Dlg.DefaultExt = "ini";
@@ -136,8 +135,7 @@ namespace CAN_Engine_Config
                 IniFile.Version_Upgrade_Manager Temp_Version_Upgrade_Manager = new IniFile.Version_Upgrade_Manager(Version_Upgrade_Ini_File_Name);
                 VERSION_UPGRADE = Temp_Version_Upgrade_Manager;
 
-                // Load_Data_To_Combo is always true, so this only checks that the file is valid.
-                if (Temp_Version_Upgrade_Manager.Is_File_Valid == Load_Data_To_Combo)
+                if (Temp_Version_Upgrade_Manager.Is_File_Valid)
                 {
                     List<String> Sections_List = Temp_Version_Upgrade_Manager.Get_Sections_Names_List();
                     if (Sections_List != null && Sections_List.Count > 0)

@@ -221,10 +221,9 @@ namespace CAN_Engine_Config
         #region OBD_Unit_Check_Box_CheckedChanged
         private void OBD_Unit_Check_Box_CheckedChanged(object sender, EventArgs e)
         {
-            bool CHECKED = true;
             // Turning the OBD unit on re-enables its sub-protocols. VPW and PWM stay disabled
             // while J1708 is checked, because they exclude each other.
-            if (OBD_Unit_Check_Box.Checked == CHECKED)
+            if (OBD_Unit_Check_Box.Checked)
             {
                 Process_OBD_Canbus_CheckBox.Enabled = true;
                 Process_OBD_KLINE_CheckBox.Enabled = true;
@@ -254,8 +253,7 @@ namespace CAN_Engine_Config
         #region Process_OBD_Canbus_CheckBox_CheckedChanged
         private void Process_OBD_Canbus_CheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool CHECKED = true;
-            if (Process_OBD_Canbus_CheckBox.Checked == CHECKED)
+            if (Process_OBD_Canbus_CheckBox.Checked)
             {
                 // Processing OBD CAN and CAN silent mode exclude each other, so silent mode is
                 // cleared and locked.
@@ -272,8 +270,7 @@ namespace CAN_Engine_Config
         #region Process_OBD_VPW_CheckBox_CheckedChanged
         private void Process_OBD_VPW_CheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool CHECKED = true;
-            if (Process_OBD_VPW_CheckBox.Checked == CHECKED)
+            if (Process_OBD_VPW_CheckBox.Checked)
             {
                 // VPW and J1708 exclude each other.
                 Process_Car_J1708_CheckBox.Checked = false;
@@ -291,8 +288,7 @@ namespace CAN_Engine_Config
         #region Process_OBD_PWM_CheckBox_CheckedChanged
         private void Process_OBD_PWM_CheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool CHECKED = true;
-            if (Process_OBD_PWM_CheckBox.Checked == CHECKED)
+            if (Process_OBD_PWM_CheckBox.Checked)
             {
                 Process_Car_J1708_CheckBox.Checked = false;
                 Process_Car_J1708_CheckBox.Enabled = false;
@@ -311,8 +307,7 @@ namespace CAN_Engine_Config
         #region Process_Car_J1708_CheckBox_CheckedChanged
         private void Process_Car_J1708_CheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool CHECKED = true;
-            if (Process_Car_J1708_CheckBox.Checked == CHECKED)
+            if (Process_Car_J1708_CheckBox.Checked)
             {
                 Process_OBD_VPW_CheckBox.Checked = false;
                 Process_OBD_VPW_CheckBox.Enabled = false;
@@ -322,7 +317,7 @@ namespace CAN_Engine_Config
             else
             {
                 // VPW and PWM are re-enabled only while the OBD unit itself is checked.
-                if (OBD_Unit_Check_Box.Checked == CHECKED)
+                if (OBD_Unit_Check_Box.Checked)
                 {
                     Process_OBD_VPW_CheckBox.Enabled = true;
                     Process_OBD_PWM_CheckBox.Enabled = true;
@@ -778,14 +773,13 @@ namespace CAN_Engine_Config
 
         private void Add_Main_Parameter_To_Histogram_Button_Click(object sender, EventArgs e)
         {
-            Boolean User_Click_On_Approve_Button = true;
             Show_Simple_Params_Dlg Dlg = new Show_Simple_Params_Dlg(this.Current_Category_Parameters_List);
 
             // The dialog is expected to close with Cancel even after the user approves a choice.
             // The approve flag is what tells a real selection apart from a plain close.
             if (Dlg.ShowDialog(this) == DialogResult.Cancel)
             {
-                if (Dlg.User_Click_On_Approve_Button == User_Click_On_Approve_Button)
+                if (Dlg.User_Click_On_Approve_Button)
                 {
                     UInt16 Choosen_Param_ID = Dlg.Choosen_Param_ID;
                     // 0xFFFF means no parameter was chosen. The ID is stored as hex without a
@@ -803,12 +797,11 @@ namespace CAN_Engine_Config
             // message below.
             if (Histogram_Parameters_Grid.RowCount < 5)
             {
-                Boolean User_Click_On_Approve_Button = true;
                 Show_Simple_Params_Dlg Dlg = new Show_Simple_Params_Dlg(this.Current_Category_Parameters_List);
 
                 if (Dlg.ShowDialog(this) == DialogResult.Cancel)
                 {
-                    if (Dlg.User_Click_On_Approve_Button == User_Click_On_Approve_Button)
+                    if (Dlg.User_Click_On_Approve_Button)
                     {
                         UInt16 Choosen_Param_ID = Dlg.Choosen_Param_ID;
                         if (Choosen_Param_ID != 0xFFFF)

@@ -187,7 +187,6 @@ namespace CAN_Engine_Config
         {
             Boolean Exceed_Params_Max_Number = false;
             String Current_Parameter_State;
-            Boolean Any_Packets = true; 
             Parameter_Struct Param = null;
             Params_List.Clear();
             Current_Category_Parameters_List.Clear();
@@ -260,9 +259,7 @@ namespace CAN_Engine_Config
 
 
 
-            // Any_Packets is always true, so the message box appears only when errors were
-            // requested and the limit was exceeded.
-            if (Show_Message_Box_If_Have_Error == Any_Packets && Exceed_Params_Max_Number == Any_Packets)
+            if (Show_Message_Box_If_Have_Error && Exceed_Params_Max_Number)
                 MessageBox.Show("You are trying to use more parameters than the maximum number allowed.", "Simple eData Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
