@@ -13,15 +13,15 @@ namespace CAN_Engine_Config {
         private IContainer components;
 
         public MyForm() {
-            bool flag = false;
+            bool Initialized = false;
             try {
                 this.InitializeComponent();
-                flag = true;
+                Initialized = true;
             }
             finally {
-                // The flag is set only after InitializeComponent returns, so this dispose runs
+                // Initialized is set only after InitializeComponent returns, so this dispose runs
                 // only when initialization threw partway.
-                if (!flag) {
+                if (!Initialized) {
                     base.Dispose(true);
                 }
             }
