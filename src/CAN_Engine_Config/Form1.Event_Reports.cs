@@ -107,10 +107,9 @@ namespace CAN_Engine_Config
                     {
                         // Scan entries start at index 2, four bytes each, joined in list order as
                         // eight hex digits. Index i points at the third byte of an entry, so the
-                        // loop runs while the entry's first byte (i - 2) exists. A trailing entry
-                        // shorter than four bytes still enters the loop and reads past the end of
-                        // the list.
-                        for (int i = 4; i - 2 < MParser.Binary_Result_List.Count; i += 4)
+                        // loop runs while the entry's last byte (i + 1) exists. A trailing entry
+                        // shorter than four bytes is left out.
+                        for (int i = 4; i + 1 < MParser.Binary_Result_List.Count; i += 4)
                         {
                             n = MParser.Binary_Result_List[i - 2];
                             canId = n.ToString("X2");
