@@ -516,11 +516,8 @@ namespace CAN_Engine_Config
 
                                 try
                                 {
-                                    String Parameter_Name_Text = "";
-                                    String Search_Text = "";
-
-                                    Parameter_Name_Text = (Constants_Parameters_List[i].Parameter_Name).ToUpper();
-                                    Search_Text = (textBox4.Text).ToUpper();
+                                    String Parameter_Name_Text = (Constants_Parameters_List[i].Parameter_Name).ToUpper();
+                                    String Search_Text = (textBox4.Text).ToUpper();
 
                                     if(Parameter_Name_Text.Contains(Search_Text))
                                         Rules_Params_List_Box.Items.Add(Constants_Parameters_List[i].Parameter_Name);
@@ -563,13 +560,10 @@ namespace CAN_Engine_Config
                         {
                             try
                             {
-                                String Parameter_Name_Text = "";
-                                String Search_Text = "";
-
                                 // The search is case-insensitive; an empty search box matches
                                 // every name.
-                                Parameter_Name_Text = (Constants_Parameters_List[i].Parameter_Name).ToUpper();
-                                Search_Text = (textBox4.Text).ToUpper();
+                                String Parameter_Name_Text = (Constants_Parameters_List[i].Parameter_Name).ToUpper();
+                                String Search_Text = (textBox4.Text).ToUpper();
 
                                 if (Parameter_Name_Text.Contains(Search_Text))
                                     Rules_Params_List_Box.Items.Add(Constants_Parameters_List[i].Parameter_Name);
