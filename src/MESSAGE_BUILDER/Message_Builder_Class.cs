@@ -2,6 +2,7 @@ using GLOBALS;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using GLOBAL_PARAMETERS;
 
@@ -136,17 +137,17 @@ namespace MESSAGE_BUILDER
                     for (int i = 0; i < Result.Count; i++)
                     {
                         int temp_i = i + 1;
-                        // Replace substitutes every occurrence of the text, not just the one in
-                        // the header.
-                        Result[i] = Result[i].Replace("YY",temp_i.ToString());
+                        // Only the first occurrence, the header's, is replaced: a binary
+                        // payload may hold the same two letters.
+                        Result[i] = new Regex("YY").Replace(Result[i], temp_i.ToString(), 1);
 
                         if (i == Result.Count - 1)
                         {
-                            Result[i] = Result[i].Replace("XX", "1");
+                            Result[i] = new Regex("XX").Replace(Result[i], "1", 1);
                         }
                         else
                         {
-                            Result[i] = Result[i].Replace("XX", "0");
+                            Result[i] = new Regex("XX").Replace(Result[i], "0", 1);
                         }
                     }
                 }
@@ -666,15 +667,15 @@ namespace MESSAGE_BUILDER
                     for (int i = 0; i < Result.Count; i++)
                     {
                         int temp_i = i + 1;
-                        Result[i] = Result[i].Replace("YY", temp_i.ToString());
+                        Result[i] = new Regex("YY").Replace(Result[i], temp_i.ToString(), 1);
 
                         if (i == Result.Count - 1)
                         {
-                            Result[i] = Result[i].Replace("XX", "1");
+                            Result[i] = new Regex("XX").Replace(Result[i], "1", 1);
                         }
                         else
                         {
-                            Result[i] = Result[i].Replace("XX", "0");
+                            Result[i] = new Regex("XX").Replace(Result[i], "0", 1);
                         }
                     }
                 }
@@ -1368,15 +1369,15 @@ namespace MESSAGE_BUILDER
                     for (int i = 0; i < Result.Count; i++)
                     {
                         int temp_i = i + 1;
-                        Result[i] = Result[i].Replace("YY", temp_i.ToString());
+                        Result[i] = new Regex("YY").Replace(Result[i], temp_i.ToString(), 1);
 
                         if (i == Result.Count - 1)
                         {
-                            Result[i] = Result[i].Replace("XX", "1");
+                            Result[i] = new Regex("XX").Replace(Result[i], "1", 1);
                         }
                         else
                         {
-                            Result[i] = Result[i].Replace("XX", "0");
+                            Result[i] = new Regex("XX").Replace(Result[i], "0", 1);
                         }
                     }
                 }

@@ -127,10 +127,14 @@ namespace CAN_Engine_Config.Tests
         public void Settings_Set_Then_Get_Give_Back_The_Same()
         {
             Field<ComboBox>("CarsTypesComboBox").SelectedIndex = 1;
+            // 22616 is 0x5858: in a binary payload these bytes read "XX", like the header's placeholder.
+            Field<DataGridView>("Parameters_Grid").Rows[0].Cells[2].Value = "22616";
             Field<DataGridView>("Parameters_Grid").Rows[1].Cells[2].Value = "45";
             Call("Update_Params_List", false);
             Call("Fill_Rules_For_Debug", null, EventArgs.Empty);
-            var Histogram = new HISTOGRAM_PARAMETER.Histogram_Parameter_Struct { Histogram_ID = 7, Main_Parameter_ID = 2, Start_Range = -40, End_Range = 210, Total_Columns = 10 };
+            Field<DataGridView>("Rules_Grid")[4, 0].Value = "22616";
+            Call("Update_Rules_List");
+            var Histogram = new HISTOGRAM_PARAMETER.Histogram_Parameter_Struct { Histogram_ID = 7, Main_Parameter_ID = 2, Start_Range = -40, End_Range = 210, Total_Columns = 10, Time_Interval = 22616 };
             Histogram.Connected_Parameters_List.Add(Histogram.Get_Related_Parameter_By_Parameter_ID(1, Field<List<PARAMETERS.Parameter_Struct>>("Current_Category_Parameters_List")));
             Call("Update_Recieved_Histogram_From_Comm", Histogram);
             Call("Update_Histograms_On_GUI");
@@ -148,6 +152,7 @@ namespace CAN_Engine_Config.Tests
             Run("Load_All_Settings_From_Device_Button_Click");
 
             Assert.Equal("Van", Field<ComboBox>("CarsTypesComboBox").Text);
+            Assert.Equal("22616", Field<DataGridView>("Parameters_Grid").Rows[0].Cells[2].Value);
             Assert.Equal("45", Field<DataGridView>("Parameters_Grid").Rows[1].Cells[2].Value);
             Assert.Equal(Rules, string.Join("|", Field<List<RULES.Rule_Struct>>("Rules_List").Select(Rule => Rule.Get_Rule_As_Text_String())));
             Assert.Equal(Histogram.Get_Histogram_As_Text_String(), Field<List<HISTOGRAM_PARAMETER.Histogram_Parameter_Struct>>("Histograms_List").Single().Get_Histogram_As_Text_String());
