@@ -307,7 +307,7 @@ namespace CAN_Engine_Config
             bool Are_Parameters_Available_Exist;
             bool Are_Rules_Available_Exist;
             bool Are_Histograms_Available_Exist;
-            StreamReader Message_File;
+            StreamReader Message_File = null;
             List<List<byte>> All_Configuration_Messages_Data_List;
             string Raw_Data;
 
@@ -717,6 +717,12 @@ namespace CAN_Engine_Config
                     // with the file-error message.
                     MessageBox.Show(" The settings cannot be loaded due to a file error.", "Simple eData Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
+                }
+                finally
+                {
+                    // Closed on every way out, the early returns and errors included.
+                    if (Message_File != null)
+                        Message_File.Close();
                 }
 
             }
