@@ -537,9 +537,9 @@ namespace CAN_Engine_Config
                     }
                 }
 
-                // Throws if the category has no cars, because index 0 does not exist in an empty
-                // combo.
-                CarsTypesComboBox.SelectedIndex = 0;
+                // A category without cars leaves the car combo empty, with nothing selected.
+                if (CarsTypesComboBox.Items.Count > 0)
+                    CarsTypesComboBox.SelectedIndex = 0;
                 Update_Params_List(false);
             }
         }
@@ -763,9 +763,10 @@ namespace CAN_Engine_Config
             {
                 if(cstr.Length > 0)
                 {
-                    // Only digits and backspace reach the box, but a value too large for Int32
-                    // still throws here.
-                    if (Convert.ToInt32(cstr) > 65000)
+                    // Typed keys are filtered to digits, but pasted text is not, so it is parsed
+                    // before the limit check.
+                    Int32 Interval;
+                    if (!Int32.TryParse(cstr, out Interval) || Interval > 65000)
                         MessageBox.Show("The maximum allowed value is " + (65000).ToString() + ".", "eData Monitor", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     else
                     {

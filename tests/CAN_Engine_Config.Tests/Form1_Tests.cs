@@ -109,6 +109,20 @@ namespace CAN_Engine_Config.Tests
             Assert.Equal("Truck", Field<ComboBox>("CarsTypesComboBox").Text);
             Assert.Equal(new[] { "Wheel Based Speed", "Tachograph Speed", "Total Fuel Used", "Engine Revolutions" }, Names.Take(4));
             Assert.Equal(8, Names.Count);
+
+            Field<List<GLOBALS.Category_Details_Object>>("Constants_Categories_List").Add(new GLOBALS.Category_Details_Object(3, "Buses"));
+            Field<ComboBox>("CarsCategoryComboBox").Items.Add("Buses");
+            Field<ComboBox>("CarsCategoryComboBox").SelectedIndex = 2;
+            Assert.Empty(Field<ComboBox>("CarsTypesComboBox").Items);
+
+            // Set All Intervals with pasted text that is not a number, then with a number.
+            Field<TextBox>("textBox2").Text = "abc";
+            Call("textBox2_KeyPress", null, new KeyPressEventArgs('\r'));
+            Field<ComboBox>("CarsCategoryComboBox").SelectedIndex = 0;
+            Field<TextBox>("textBox2").Text = "300";
+            Call("textBox2_KeyPress", null, new KeyPressEventArgs('\r'));
+            Assert.Equal(new[] { "The maximum allowed value is 65000." }, Messages);
+            Assert.Equal("300", Field<DataGridView>("Parameters_Grid").Rows[0].Cells[2].Value);
         }
     }
 }
