@@ -110,6 +110,7 @@ namespace CAN_Engine_Config.Tests
             Assert.Equal(new[] { "Wheel Based Speed", "Tachograph Speed", "Total Fuel Used", "Engine Revolutions" }, Names.Take(4));
             Assert.Equal(8, Names.Count);
 
+            // A category without cars.
             Field<List<GLOBALS.Category_Details_Object>>("Constants_Categories_List").Add(new GLOBALS.Category_Details_Object(3, "Buses"));
             Field<ComboBox>("CarsCategoryComboBox").Items.Add("Buses");
             Field<ComboBox>("CarsCategoryComboBox").SelectedIndex = 2;

@@ -46,6 +46,7 @@ namespace CAN_Engine_Config.Tests
             Parameters_Grid.Rows[0].Cells[2].Value = "0";
             Answer_File_Dialogs(File_Name);
             Call("Decode_Server_Commands_Click", null, EventArgs.Empty);
+            // Writing the file again fails while the loader still holds it open.
             File.WriteAllText(File_Name, Text);
 
             Assert.Equal(new[] { "The commands file was successfully created.\r\nDo you want to save Settings file ?" }, Messages);
